@@ -1,0 +1,25 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Error : MonoBehaviour
+{
+    public virtual void Start()
+    {
+        GameObject.Find("TxtError").renderer.material.color = Color.red;
+    }
+
+    public virtual void OnGUI()
+    {
+        // Unlike Ending, the button is always drawn while this component is active.
+        bool flag = GUI.Button(new Rect((float)(Screen.width - 110), (float)(Screen.height - 60), 100f, 50f), "Replay");
+        if (flag)
+        {
+            Application.LoadLevel("MenuTitle");
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
