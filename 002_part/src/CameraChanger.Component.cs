@@ -3,8 +3,8 @@ using UnityEngine;
 public partial class CameraChanger
 {
     /// <summary>
-    /// Turns the scripts on "Main Camera" (the first-person controller's mouse look) on or off with
-    /// the camera, so the view does not follow the mouse while another camera shows.
+    /// Turns the scripts on "Main Camera" (such as a mouse look) on or off together with the camera,
+    /// so they do not act while another camera shows.
     /// </summary>
     public virtual void setCameraComponentEnabled(bool enable)
     {
