@@ -43,7 +43,9 @@ public static class Host
         {
             case "click":
                 string[] xy = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-                Engine.Frame(xy.Length == 2 ? new Vector2(Number(xy[0]), Number(xy[1])) : new Vector2(Screen.width / 2, Screen.height / 2), null, null);
+                float x = Screen.width / 2, y = Screen.height / 2;
+                if (xy.Length != 0 && !(xy.Length == 2 && Number(xy[0], out x) && Number(xy[1], out y))) break;
+                Engine.Frame(new Vector2(x, y), null, null);
                 return null;
             case "press":
                 Engine.Control control = Engine.Screen.Where(OnScreen).FirstOrDefault(c => c.text == rest || c.image == rest);
@@ -65,7 +67,9 @@ public static class Host
                 spot.SendMessage(words[0] == "enter" ? "OnTriggerEnter" : "OnTriggerExit", GameObject.Find(Player).collider);
                 return null;
             case "wait":
-                for (int i = (int)Math.Round(Number(rest) / Time.deltaTime); i > 0; i--) Engine.Frame(null, null, null);
+                float seconds;
+                if (!Number(rest, out seconds)) break;
+                for (int i = (int)Math.Round(seconds / Time.deltaTime); i > 0; i--) Engine.Frame(null, null, null);
                 return null;
         }
         return "commands: click [X Y], press TEXT, type TEXT, key K, look NAME [D], enter NAME, leave NAME, wait S";
@@ -77,7 +81,7 @@ public static class Host
         string[] words = rest.Split(' ');
         float distance;
         string name = rest;
-        if (words.Length > 1 && float.TryParse(words[words.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out distance)) name = string.Join(" ", words.Take(words.Length - 1));
+        if (words.Length > 1 && Number(words[words.Length - 1], out distance)) name = string.Join(" ", words.Take(words.Length - 1));
         else distance = 0.5f;
         GameObject target = GameObject.Find(name), player = GameObject.Find(Player);
         if (target == null || player == null) return "no " + name + " to look at";
@@ -97,6 +101,7 @@ public static class Host
         output.WriteLine("  screen:");
         foreach (Engine.Control control in Engine.Screen.Where(OnScreen)) output.WriteLine("    " + control.ToString().Replace("\n", "\\n"));
         foreach (TextMesh text in Engine.Texts) output.WriteLine("    text " + text.name + " \"" + text.text.Replace("\n", "\\n") + "\" " + text.renderer.material.color);
+        foreach (Light light in Engine.Lights) output.WriteLine("    light " + light.name);
     }
 
     private static bool OnScreen(Engine.Control control)
@@ -105,8 +110,8 @@ public static class Host
             && control.rect.x + control.rect.width > 0 && control.rect.y + control.rect.height > 0;
     }
 
-    private static float Number(string text)
+    private static bool Number(string text, out float number)
     {
-        return float.Parse(text, CultureInfo.InvariantCulture);
+        return float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out number);
     }
 }

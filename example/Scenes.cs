@@ -64,7 +64,7 @@ public static class Scenes
         foreach (string noCollider in new[] { "ItemBattery", "ItemKey", "LightStairUp" }) Make(noCollider).collider.enabled = false;
         foreach (string light in new[] { "LightSickle", "LightBar", "LightRadio", "LightBox", "Lightflashlight", "LightMemoDrum", "LightBag", "LightKey", "LightNet", "LightBinoclars", "LightBoxWood1", "LightBattery", "ZZZPoint light" }) Make(light).light.enabled = false;
         GameObject.Find("LightStairUp").light.enabled = false;
-        Make("flashlight");
+        Make("flashlight").light.enabled = true;
         foreach (string other in new[] { "ItemBar", "ItemBinoculars", "ItemBoxTop", "ObjBagTop", "ItemFlashlight1", "ItemMemoDrum", "ItemNet", "ItemScrewdriver", "ItemSickle",
             "ObjHouse1Door1", "ObjHouse2Door1", "ObjHouseObjHouse2Door1", "ObjHouse4", "ObjHouse1Parts", "GORadio", "ObjDrumBlack", "ObjCaveDoor", "ObjCaveD6_MATERIAL6",
             "ZZZWater Ike Nighttime Simple Water", "ObjBoxWood", "ObjKusa", "ObjKusaTop", "ObjPalmTree" }) Make(other);

@@ -165,11 +165,13 @@ public class JobTests
     public void TriggerSpotsShowTheirThingsWhileThePlayerIsIn()
     {
         string inside = Play.Last(Play.Game("enter SpotBar", "enter SpotC4", "enter SpotHouse2Pass100", "enter SpotDirectionSign"));
-        Assert.True(Find("LightBar").light.enabled && Find("LightC4").light.enabled);
+        Assert.Contains("light LightBar", inside);
+        Assert.Contains("light LightC4", inside);
         Assert.Contains("text House2Pass100 \"" + SaveLoad.pass2_100 + "\"", inside);
         Assert.Contains(Play.Message("Direction sign"), inside);
         string outside = Play.Last(Play.More("leave SpotBar", "leave SpotC4", "leave SpotHouse2Pass100"));
-        Assert.False(Find("LightBar").light.enabled || Find("LightC4").light.enabled);
+        Assert.DoesNotContain("light LightBar", outside);
+        Assert.DoesNotContain("light LightC4", outside);
         Assert.DoesNotContain("text House2Pass100", outside);
     }
 
