@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -216,6 +217,25 @@ public class JobTests
         Assert.Equal("A bar", SaveLoad.SELECTED_ITEM);
         Assert.Equal(pass1, SaveLoad.pass1);
         Assert.Equal(1000, SaveLoad.item1);
+    }
+
+    [Fact]
+    public void SaveOnAMachineThatWritesDecimalCommasLoadsTheVolumeAndCoins()
+    {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Play.Game("look ItemCoin3", "click", "click 615 455", "click 550 430", "press Save");
+            Play.Game(true);
+            SaveLoad.loadData();
+            Assert.Equal(0.75f, SaveLoad.VOLUME);
+            Assert.Equal(1000, SaveLoad.hasCoin3);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 
     [Fact]

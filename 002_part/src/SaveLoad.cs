@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 using UnityScript.Lang;
 
@@ -732,7 +733,7 @@ public class SaveLoad : MonoBehaviour
 			string text = "" + obj + "," + pass1_1000 + "," + pass1_100 + "," + pass1_10 + "," + pass1_1 + "," + pass2 + "," + pass2_1000 + "," + pass2_100 + "," + pass2_10 + "," + pass2_1 + "," + pass3 + "," + pass3_1000 + "," + pass3_100 + "," + pass3_10 + "," + pass3_1 + "," + boxPassImg;
 			// The literal item14..item20 entries are fixed padding that keeps VOLUME at index 20
 			// and the coins at 27-36; removing them breaks loadData.
-			string text2 = "" + item1 + "," + item2 + "," + item3 + "," + item4 + "," + item5 + "," + item6 + "," + item7 + "," + item8 + "," + item9 + "," + item10 + "," + item11 + "," + item12 + "," + item13 + ",item14" + ",item15" + ",item16" + ",item17" + ",item18" + ",item19" + ",item20" + "," + VOLUME + "," + cameraPosition.x + "," + cameraPosition.y + "," + cameraPosition.z + "," + cameraEulerAngles.x + "," + cameraEulerAngles.y + "," + cameraEulerAngles.z + "," + hasCoin1 + "," + hasCoin2 + "," + hasCoin3 + "," + hasCoin4 + "," + hasCoin5 + "," + hasCoin6 + "," + hasCoin7 + "," + hasCoin8 + "," + hasCoin9 + "," + hasCoin10;
+			string text2 = "" + item1 + "," + item2 + "," + item3 + "," + item4 + "," + item5 + "," + item6 + "," + item7 + "," + item8 + "," + item9 + "," + item10 + "," + item11 + "," + item12 + "," + item13 + ",item14" + ",item15" + ",item16" + ",item17" + ",item18" + ",item19" + ",item20" + "," + VOLUME.ToString(CultureInfo.InvariantCulture) + "," + cameraPosition.x.ToString(CultureInfo.InvariantCulture) + "," + cameraPosition.y.ToString(CultureInfo.InvariantCulture) + "," + cameraPosition.z.ToString(CultureInfo.InvariantCulture) + "," + cameraEulerAngles.x.ToString(CultureInfo.InvariantCulture) + "," + cameraEulerAngles.y.ToString(CultureInfo.InvariantCulture) + "," + cameraEulerAngles.z.ToString(CultureInfo.InvariantCulture) + "," + hasCoin1 + "," + hasCoin2 + "," + hasCoin3 + "," + hasCoin4 + "," + hasCoin5 + "," + hasCoin6 + "," + hasCoin7 + "," + hasCoin8 + "," + hasCoin9 + "," + hasCoin10;
 			string text3 = "" + openPass1 + "," + openPass2 + "," + openPass3 + "," + DRUM_BLACK + "," + lookPalmCube + "," + lookSougenPass;
 			PlayerPrefs.SetString(SAVE_NAME + "_str", text);
 			PlayerPrefs.SetString(SAVE_NAME + "_int", text2);
