@@ -481,48 +481,48 @@ public class SaveLoad : MonoBehaviour
 		setSaveItemName();
 		if (Application.systemLanguage.ToString() == "Japanese")
 		{
-			string obj = string.Empty;
-			obj = "バール";
-			ITEM_NAME1 = obj;
-			ITEM_GET1 = "" + obj + "を取得。";
-			obj = "バッテリー";
-			ITEM_NAME2 = obj;
-			ITEM_GET2 = "" + obj + "を取得。";
-			obj = "双眼鏡";
-			ITEM_NAME3 = obj;
-			ITEM_GET3 = "" + obj + "を取得。";
-			obj = "箱";
-			ITEM_NAME4 = obj;
-			ITEM_GET4 = "" + obj + "を取得。";
-			obj = "乾電池";
-			ITEM_NAME5 = obj;
-			ITEM_GET5 = "" + obj + "を取得。";
-			obj = "懐中電灯";
-			ITEM_NAME6 = obj;
-			ITEM_GET6 = "" + obj + "を取得。";
-			obj = "鍵";
-			ITEM_NAME7 = obj;
-			ITEM_GET7 = "" + obj + "を取得。";
-			obj = "メモ";
-			ITEM_NAME8 = obj;
-			ITEM_GET8 = "" + obj + "を取得。";
-			obj = "メモ";
+			string itemName = string.Empty;
+			itemName = "バール";
+			ITEM_NAME1 = itemName;
+			ITEM_GET1 = "" + itemName + "を取得。";
+			itemName = "バッテリー";
+			ITEM_NAME2 = itemName;
+			ITEM_GET2 = "" + itemName + "を取得。";
+			itemName = "双眼鏡";
+			ITEM_NAME3 = itemName;
+			ITEM_GET3 = "" + itemName + "を取得。";
+			itemName = "箱";
+			ITEM_NAME4 = itemName;
+			ITEM_GET4 = "" + itemName + "を取得。";
+			itemName = "乾電池";
+			ITEM_NAME5 = itemName;
+			ITEM_GET5 = "" + itemName + "を取得。";
+			itemName = "懐中電灯";
+			ITEM_NAME6 = itemName;
+			ITEM_GET6 = "" + itemName + "を取得。";
+			itemName = "鍵";
+			ITEM_NAME7 = itemName;
+			ITEM_GET7 = "" + itemName + "を取得。";
+			itemName = "メモ";
+			ITEM_NAME8 = itemName;
+			ITEM_GET8 = "" + itemName + "を取得。";
+			itemName = "メモ";
 			// The trailing space keeps the two Japanese memo names distinct, as in the English
 			// defaults.
-			ITEM_NAME9 = "" + obj + " ";
-			ITEM_GET9 = "" + obj + "を取得。";
-			obj = "網";
-			ITEM_NAME10 = obj;
-			ITEM_GET10 = "" + obj + "を取得。";
-			obj = "ドライバー";
-			ITEM_NAME11 = obj;
-			ITEM_GET11 = "" + obj + "を取得。";
-			obj = "鎌";
-			ITEM_NAME12 = obj;
-			ITEM_GET12 = "" + obj + "を取得。";
-			obj = "お宝";
-			ITEM_NAME13 = obj;
-			ITEM_GET13 = "" + obj + "を取得。";
+			ITEM_NAME9 = "" + itemName + " ";
+			ITEM_GET9 = "" + itemName + "を取得。";
+			itemName = "網";
+			ITEM_NAME10 = itemName;
+			ITEM_GET10 = "" + itemName + "を取得。";
+			itemName = "ドライバー";
+			ITEM_NAME11 = itemName;
+			ITEM_GET11 = "" + itemName + "を取得。";
+			itemName = "鎌";
+			ITEM_NAME12 = itemName;
+			ITEM_GET12 = "" + itemName + "を取得。";
+			itemName = "お宝";
+			ITEM_NAME13 = itemName;
+			ITEM_GET13 = "" + itemName + "を取得。";
 			OPENING_TEXT = "船に乗り遅れてしまいました。\nこの島から脱出してください。\n\nまず、道を歩いてみよう。\n" + string.Empty;
 			WRONG_PASS = "パスワードが間違っている。";
 			BREAK_RADIO_TELEPHON = "無線が壊れている。\n修理しよう。\nドライバーが必要だ。";
@@ -568,58 +568,58 @@ public class SaveLoad : MonoBehaviour
 		// Range(0, 4) yields 0..3; each value picks one ordering of 1-4 and the direction sign
 		// image that hints at it.
 		num = UnityEngine.Random.Range(0, 4);
-		string text = string.Empty;
-		string text2 = string.Empty;
-		string text3 = string.Empty;
-		string text4 = string.Empty;
+		string digit1 = string.Empty;
+		string digit2 = string.Empty;
+		string digit3 = string.Empty;
+		string digit4 = string.Empty;
 		if (num == 0)
 		{
 			// Case 0 gives pass3 "2143" with memoDirectionSign1; case 1 gives "3214", case 2
 			// "4321", case 3 "1432".
-			text2 = "2";
-			text = "1";
-			text4 = "4";
-			text3 = "3";
-			pass3_1000 = text2;
-			pass3_100 = text;
-			pass3_10 = text4;
-			pass3_1 = text3;
+			digit2 = "2";
+			digit1 = "1";
+			digit4 = "4";
+			digit3 = "3";
+			pass3_1000 = digit2;
+			pass3_100 = digit1;
+			pass3_10 = digit4;
+			pass3_1 = digit3;
 			boxPassImg = "item/memoDirectionSign1";
 		}
 		else if (num == 1)
 		{
-			text3 = "3";
-			text2 = "2";
-			text = "1";
-			text4 = "4";
-			pass3_1000 = text3;
-			pass3_100 = text2;
-			pass3_10 = text;
-			pass3_1 = text4;
+			digit3 = "3";
+			digit2 = "2";
+			digit1 = "1";
+			digit4 = "4";
+			pass3_1000 = digit3;
+			pass3_100 = digit2;
+			pass3_10 = digit1;
+			pass3_1 = digit4;
 			boxPassImg = "item/memoDirectionSign2";
 		}
 		else if (num == 2)
 		{
-			text4 = "4";
-			text3 = "3";
-			text2 = "2";
-			text = "1";
-			pass3_1000 = text4;
-			pass3_100 = text3;
-			pass3_10 = text2;
-			pass3_1 = text;
+			digit4 = "4";
+			digit3 = "3";
+			digit2 = "2";
+			digit1 = "1";
+			pass3_1000 = digit4;
+			pass3_100 = digit3;
+			pass3_10 = digit2;
+			pass3_1 = digit1;
 			boxPassImg = "item/memoDirectionSign3";
 		}
 		else if (num == 3)
 		{
-			text = "1";
-			text4 = "4";
-			text3 = "3";
-			text2 = "2";
-			pass3_1000 = text;
-			pass3_100 = text4;
-			pass3_10 = text3;
-			pass3_1 = text2;
+			digit1 = "1";
+			digit4 = "4";
+			digit3 = "3";
+			digit2 = "2";
+			pass3_1000 = digit1;
+			pass3_100 = digit4;
+			pass3_10 = digit3;
+			pass3_1 = digit2;
 			boxPassImg = "item/memoDirectionSign4";
 		}
 		pass3 = "" + pass3_1000 + pass3_100 + pass3_10 + pass3_1;
@@ -645,70 +645,70 @@ public class SaveLoad : MonoBehaviour
 	{
 		try
 		{
-			string @string = PlayerPrefs.GetString(SAVE_NAME + "_str");
-			string string2 = PlayerPrefs.GetString(SAVE_NAME + "_int");
-			string string3 = PlayerPrefs.GetString(SAVE_NAME + "_bln");
+			string strLine = PlayerPrefs.GetString(SAVE_NAME + "_str");
+			string intLine = PlayerPrefs.GetString(SAVE_NAME + "_int");
+			string blnLine = PlayerPrefs.GetString(SAVE_NAME + "_bln");
 			// Field order must match the concatenation in saveData exactly; positions are fixed,
 			// not named.
-			string[] array = @string.Split(","[0]);
-			string[] array2 = string2.Split(","[0]);
-			string[] array3 = string3.Split(","[0]);
+			string[] strFields = strLine.Split(","[0]);
+			string[] intFields = intLine.Split(","[0]);
+			string[] blnFields = blnLine.Split(","[0]);
 			// The stored name is the English key; getLoadItemName turns it into the current
 			// language's name.
-			SELECTED_ITEM = getLoadItemName(array[0]);
-			pass1 = array[1];
-			pass1_1000 = array[2];
-			pass1_100 = array[3];
-			pass1_10 = array[4];
-			pass1_1 = array[5];
-			pass2 = array[6];
-			pass2_1000 = array[7];
-			pass2_100 = array[8];
-			pass2_10 = array[9];
-			pass2_1 = array[10];
-			pass3 = array[11];
-			pass3_1000 = array[12];
-			pass3_100 = array[13];
-			pass3_10 = array[14];
-			pass3_1 = array[15];
+			SELECTED_ITEM = getLoadItemName(strFields[0]);
+			pass1 = strFields[1];
+			pass1_1000 = strFields[2];
+			pass1_100 = strFields[3];
+			pass1_10 = strFields[4];
+			pass1_1 = strFields[5];
+			pass2 = strFields[6];
+			pass2_1000 = strFields[7];
+			pass2_100 = strFields[8];
+			pass2_10 = strFields[9];
+			pass2_1 = strFields[10];
+			pass3 = strFields[11];
+			pass3_1000 = strFields[12];
+			pass3_100 = strFields[13];
+			pass3_10 = strFields[14];
+			pass3_1 = strFields[15];
 			// The image path is saved so the restored memo texture matches the restored pass3.
-			boxPassImg = array[16];
+			boxPassImg = strFields[16];
 			ITEM_IMG9 = (Texture2D)Resources.Load(boxPassImg);
-			item1 = UnityBuiltins.parseInt(array2[0]);
-			item2 = UnityBuiltins.parseInt(array2[1]);
-			item3 = UnityBuiltins.parseInt(array2[2]);
-			item4 = UnityBuiltins.parseInt(array2[3]);
-			item5 = UnityBuiltins.parseInt(array2[4]);
-			item6 = UnityBuiltins.parseInt(array2[5]);
-			item7 = UnityBuiltins.parseInt(array2[6]);
-			item8 = UnityBuiltins.parseInt(array2[7]);
-			item9 = UnityBuiltins.parseInt(array2[8]);
-			item10 = UnityBuiltins.parseInt(array2[9]);
-			item11 = UnityBuiltins.parseInt(array2[10]);
-			item12 = UnityBuiltins.parseInt(array2[11]);
-			item13 = UnityBuiltins.parseInt(array2[12]);
+			item1 = UnityBuiltins.parseInt(intFields[0]);
+			item2 = UnityBuiltins.parseInt(intFields[1]);
+			item3 = UnityBuiltins.parseInt(intFields[2]);
+			item4 = UnityBuiltins.parseInt(intFields[3]);
+			item5 = UnityBuiltins.parseInt(intFields[4]);
+			item6 = UnityBuiltins.parseInt(intFields[5]);
+			item7 = UnityBuiltins.parseInt(intFields[6]);
+			item8 = UnityBuiltins.parseInt(intFields[7]);
+			item9 = UnityBuiltins.parseInt(intFields[8]);
+			item10 = UnityBuiltins.parseInt(intFields[9]);
+			item11 = UnityBuiltins.parseInt(intFields[10]);
+			item12 = UnityBuiltins.parseInt(intFields[11]);
+			item13 = UnityBuiltins.parseInt(intFields[12]);
 			// Index 20 follows item1..item13 and the seven "itemN" filler fields written by
 			// saveData.
-			VOLUME = UnityBuiltins.parseFloat(array2[20]);
+			VOLUME = UnityBuiltins.parseFloat(intFields[20]);
 			// Indices 21-26 hold the camera position and angles; they are skipped here, so the
 			// camera keeps the value set in Awake.
-			hasCoin1 = UnityBuiltins.parseInt(array2[27]);
-			hasCoin2 = UnityBuiltins.parseInt(array2[28]);
-			hasCoin3 = UnityBuiltins.parseInt(array2[29]);
-			hasCoin4 = UnityBuiltins.parseInt(array2[30]);
-			hasCoin5 = UnityBuiltins.parseInt(array2[31]);
-			hasCoin6 = UnityBuiltins.parseInt(array2[32]);
-			hasCoin7 = UnityBuiltins.parseInt(array2[33]);
-			hasCoin8 = UnityBuiltins.parseInt(array2[34]);
-			hasCoin9 = UnityBuiltins.parseInt(array2[35]);
-			hasCoin10 = UnityBuiltins.parseInt(array2[36]);
+			hasCoin1 = UnityBuiltins.parseInt(intFields[27]);
+			hasCoin2 = UnityBuiltins.parseInt(intFields[28]);
+			hasCoin3 = UnityBuiltins.parseInt(intFields[29]);
+			hasCoin4 = UnityBuiltins.parseInt(intFields[30]);
+			hasCoin5 = UnityBuiltins.parseInt(intFields[31]);
+			hasCoin6 = UnityBuiltins.parseInt(intFields[32]);
+			hasCoin7 = UnityBuiltins.parseInt(intFields[33]);
+			hasCoin8 = UnityBuiltins.parseInt(intFields[34]);
+			hasCoin9 = UnityBuiltins.parseInt(intFields[35]);
+			hasCoin10 = UnityBuiltins.parseInt(intFields[36]);
 			// bool.ToString writes "True"/"False", so the value is lowered before comparing.
-			openPass1 = array3[0].ToLower() == "true";
-			openPass2 = array3[1].ToLower() == "true";
-			openPass3 = array3[2].ToLower() == "true";
-			DRUM_BLACK = array3[3].ToLower() == "true";
-			lookPalmCube = array3[4].ToLower() == "true";
-			lookSougenPass = array3[5].ToLower() == "true";
+			openPass1 = blnFields[0].ToLower() == "true";
+			openPass2 = blnFields[1].ToLower() == "true";
+			openPass3 = blnFields[2].ToLower() == "true";
+			DRUM_BLACK = blnFields[3].ToLower() == "true";
+			lookPalmCube = blnFields[4].ToLower() == "true";
+			lookSougenPass = blnFields[5].ToLower() == "true";
 			Application.LoadLevel("GameMain");
 		}
 		catch (Exception)
@@ -729,15 +729,14 @@ public class SaveLoad : MonoBehaviour
 		try
 		{
 			// Saves the language-neutral key of the selected item, not the displayed name.
-			string obj = getSaveItemName() + "," + pass1;
-			string text = "" + obj + "," + pass1_1000 + "," + pass1_100 + "," + pass1_10 + "," + pass1_1 + "," + pass2 + "," + pass2_1000 + "," + pass2_100 + "," + pass2_10 + "," + pass2_1 + "," + pass3 + "," + pass3_1000 + "," + pass3_100 + "," + pass3_10 + "," + pass3_1 + "," + boxPassImg;
+			string strLine = getSaveItemName() + "," + pass1 + "," + pass1_1000 + "," + pass1_100 + "," + pass1_10 + "," + pass1_1 + "," + pass2 + "," + pass2_1000 + "," + pass2_100 + "," + pass2_10 + "," + pass2_1 + "," + pass3 + "," + pass3_1000 + "," + pass3_100 + "," + pass3_10 + "," + pass3_1 + "," + boxPassImg;
 			// The literal item14..item20 entries are fixed padding that keeps VOLUME at index 20
 			// and the coins at 27-36; removing them breaks loadData.
-			string text2 = "" + item1 + "," + item2 + "," + item3 + "," + item4 + "," + item5 + "," + item6 + "," + item7 + "," + item8 + "," + item9 + "," + item10 + "," + item11 + "," + item12 + "," + item13 + ",item14" + ",item15" + ",item16" + ",item17" + ",item18" + ",item19" + ",item20" + "," + VOLUME.ToString(CultureInfo.InvariantCulture) + "," + cameraPosition.x.ToString(CultureInfo.InvariantCulture) + "," + cameraPosition.y.ToString(CultureInfo.InvariantCulture) + "," + cameraPosition.z.ToString(CultureInfo.InvariantCulture) + "," + cameraEulerAngles.x.ToString(CultureInfo.InvariantCulture) + "," + cameraEulerAngles.y.ToString(CultureInfo.InvariantCulture) + "," + cameraEulerAngles.z.ToString(CultureInfo.InvariantCulture) + "," + hasCoin1 + "," + hasCoin2 + "," + hasCoin3 + "," + hasCoin4 + "," + hasCoin5 + "," + hasCoin6 + "," + hasCoin7 + "," + hasCoin8 + "," + hasCoin9 + "," + hasCoin10;
-			string text3 = "" + openPass1 + "," + openPass2 + "," + openPass3 + "," + DRUM_BLACK + "," + lookPalmCube + "," + lookSougenPass;
-			PlayerPrefs.SetString(SAVE_NAME + "_str", text);
-			PlayerPrefs.SetString(SAVE_NAME + "_int", text2);
-			PlayerPrefs.SetString(SAVE_NAME + "_bln", text3);
+			string intLine = "" + item1 + "," + item2 + "," + item3 + "," + item4 + "," + item5 + "," + item6 + "," + item7 + "," + item8 + "," + item9 + "," + item10 + "," + item11 + "," + item12 + "," + item13 + ",item14" + ",item15" + ",item16" + ",item17" + ",item18" + ",item19" + ",item20" + "," + VOLUME.ToString(CultureInfo.InvariantCulture) + "," + cameraPosition.x.ToString(CultureInfo.InvariantCulture) + "," + cameraPosition.y.ToString(CultureInfo.InvariantCulture) + "," + cameraPosition.z.ToString(CultureInfo.InvariantCulture) + "," + cameraEulerAngles.x.ToString(CultureInfo.InvariantCulture) + "," + cameraEulerAngles.y.ToString(CultureInfo.InvariantCulture) + "," + cameraEulerAngles.z.ToString(CultureInfo.InvariantCulture) + "," + hasCoin1 + "," + hasCoin2 + "," + hasCoin3 + "," + hasCoin4 + "," + hasCoin5 + "," + hasCoin6 + "," + hasCoin7 + "," + hasCoin8 + "," + hasCoin9 + "," + hasCoin10;
+			string blnLine = "" + openPass1 + "," + openPass2 + "," + openPass3 + "," + DRUM_BLACK + "," + lookPalmCube + "," + lookSougenPass;
+			PlayerPrefs.SetString(SAVE_NAME + "_str", strLine);
+			PlayerPrefs.SetString(SAVE_NAME + "_int", intLine);
+			PlayerPrefs.SetString(SAVE_NAME + "_bln", blnLine);
 			return true;
 		}
 		catch (Exception)
