@@ -56,9 +56,8 @@ public partial class CameraChanger : MonoBehaviour
         this.setCameraComponentEnabled(false);
         // Parks the player far along x so it stays out of the close-up scene; only x changes, y
         // and z keep their current values.
-        int num = -99999999;
         Vector3 position = gobj.transform.position;
-        position.x = (float)num;
+        position.x = -99999999;
         gobj.transform.position = position;
     }
 

@@ -10,11 +10,9 @@ public class CameraStairUp : MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        bool enabled = GameObject.Find("CameraStairUp").camera.enabled;
-        if (enabled)
+        if (GameObject.Find("CameraStairUp").camera.enabled)
         {
-            bool flag = GUI.Button(new Rect(0f, (float)(Screen.height - 30), (float)Screen.width, 30f), "Return");
-            if (flag)
+            if (GUI.Button(new Rect(0f, Screen.height - 30, Screen.width, 30f), "Return"))
             {
                 // Resets the selected item before restoring the main camera, so the close-up does
                 // not keep a stale selection.
@@ -30,8 +28,7 @@ public class CameraStairUp : MonoBehaviour
 
     public virtual void Update()
     {
-        bool enabled = GameObject.Find("CameraStairUp").camera.enabled;
-        if (enabled)
+        if (GameObject.Find("CameraStairUp").camera.enabled)
         {
             // Sets the stair message every frame while the close-up camera is active.
             Msg.setMsg(SaveLoad.STAIR_ARU);

@@ -12,15 +12,14 @@ public class Crosshair : MonoBehaviour
         // Centres the texture using integer division; for example a 1025-wide screen and a 32-wide
         // image gives an x of 496. The position is computed once, so later resizes do not
         // re-centre it.
-        this.position = new Rect((float)((Screen.width - this.crosshairImg.width) / 2), (float)((Screen.height - this.crosshairImg.height) / 2), (float)this.crosshairImg.width, (float)this.crosshairImg.height);
+        this.position = new Rect((Screen.width - this.crosshairImg.width) / 2, (Screen.height - this.crosshairImg.height) / 2, this.crosshairImg.width, this.crosshairImg.height);
     }
 
     public virtual void OnGUI()
     {
         // The crosshair is hidden whenever the main camera is disabled, such as during the stair
         // close-up.
-        bool cameraEnabled = CameraChanger.getCameraEnabled();
-        if (cameraEnabled)
+        if (CameraChanger.getCameraEnabled())
         {
             GUI.DrawTexture(this.position, this.crosshairImg);
         }

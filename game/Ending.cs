@@ -13,12 +13,10 @@ public class Ending : MonoBehaviour
     {
         // Replay appears only while this object's renderer is visible, so hiding the ending text
         // also hides the button.
-        bool enabled = this.renderer.enabled;
-        if (enabled)
+        if (this.renderer.enabled)
         {
             // The button is a 100 by 50 box inset 10 pixels from the bottom-right corner.
-            bool flag = GUI.Button(new Rect((float)(Screen.width - 110), (float)(Screen.height - 60), 100f, 50f), "Replay");
-            if (flag)
+            if (GUI.Button(new Rect(Screen.width - 110, Screen.height - 60, 100f, 50f), "Replay"))
             {
                 Application.LoadLevel("MenuTitle");
             }

@@ -12,8 +12,7 @@ public class Error : MonoBehaviour
     public virtual void OnGUI()
     {
         // Unlike Ending, the button is always drawn while this component is active.
-        bool flag = GUI.Button(new Rect((float)(Screen.width - 110), (float)(Screen.height - 60), 100f, 50f), "Replay");
-        if (flag)
+        if (GUI.Button(new Rect(Screen.width - 110, Screen.height - 60, 100f, 50f), "Replay"))
         {
             Application.LoadLevel("MenuTitle");
         }

@@ -40,14 +40,14 @@ public class GameMain : UnityEngine.MonoBehaviour
         // Values of 1000 and above mean the bar was taken, so its pickup is removed. Only a value
         // above 1000 (used, 9999) also replays the opened door.
         if (SaveLoad.item1 >= 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemBar"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemBar"));
             if (SaveLoad.item1 > 1000) {
-                UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ObjHouse1Door1"));
+                UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ObjHouse1Door1"));
                 UnityEngine.GameObject.Find("ObjHouse1Door2").renderer.enabled = true;
             }
         }
         if (SaveLoad.item2 >= 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemBattery"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemBattery"));
             // Only the used state (9999) shows and enables the airship. This matches the radio
             // branch in Update where the battery is used.
             if (SaveLoad.item2 >= 9999) {
@@ -56,10 +56,10 @@ public class GameMain : UnityEngine.MonoBehaviour
             }
         }
         if (SaveLoad.item3 >= 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemBinoculars"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemBinoculars"));
         }
         if (SaveLoad.item4 >= 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemBoxTop"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemBoxTop"));
         }
         if (SaveLoad.item5 >= 1000) {
             UnityEngine.GameObject.Find("ObjBagTop").collider.enabled = false;
@@ -71,16 +71,16 @@ public class GameMain : UnityEngine.MonoBehaviour
             }
         }
         if (SaveLoad.item6 >= 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemFlashlight1"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemFlashlight1"));
         }
         if (SaveLoad.item7 >= 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemKey"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemKey"));
             if (SaveLoad.item7 > 1000) {
-                UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ObjCaveDoor"));
+                UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ObjCaveDoor"));
             }
         }
         if (SaveLoad.item8 >= 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemMemoDrum"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemMemoDrum"));
             // Replays the drum push from Update and re-enables the key collider. This must run
             // before any step that could remove ItemKey, because Find would then return null. The
             // force points along this object's forward axis, so it depends on the camera angles
@@ -92,10 +92,10 @@ public class GameMain : UnityEngine.MonoBehaviour
             }
         }
         if (SaveLoad.item10 >= 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemNet"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemNet"));
         }
         if (SaveLoad.item11 >= 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemScrewdriver"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemScrewdriver"));
             if (SaveLoad.item11 == 9999) {
                 UnityEngine.Vector3 partsPosition = UnityEngine.GameObject.Find("ObjHouse1Parts").transform.position;
                 // Same target coordinates as in the radio branch of Update, so the parts are
@@ -108,24 +108,24 @@ public class GameMain : UnityEngine.MonoBehaviour
             }
         }
         if (SaveLoad.item12 >= 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemSickle"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemSickle"));
             if (SaveLoad.item12 == 9999) {
-                UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ObjKusaTop"));
+                UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ObjKusaTop"));
             }
         }
         if (SaveLoad.item13 >= 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemTreasure"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemTreasure"));
         }
         // An opened password door or box is saved as a flag and not as an item counter. The opened
         // door and box pieces are hidden in the scene until then.
         if (SaveLoad.openPass2) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ObjHouse2Door1"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ObjHouse2Door1"));
             UnityEngine.GameObject.Find("ObjHouse1ObjHouse2Door2").renderer.enabled = true;
             UnityEngine.GameObject.Find("ObjHouse2ObjHouse2Door2").renderer.enabled = true;
             UnityEngine.GameObject.Find("ObjHouseObjHouse2Door2").renderer.enabled = true;
         }
         if (SaveLoad.openPass3) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ObjBoxWood"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ObjBoxWood"));
             UnityEngine.GameObject.Find("ObjBoxWo").renderer.enabled = true;
             UnityEngine.GameObject.Find("ObjBoxWo1").renderer.enabled = true;
             UnityEngine.GameObject.Find("ObjBoxWo2").renderer.enabled = true;
@@ -166,35 +166,35 @@ public class GameMain : UnityEngine.MonoBehaviour
         ((UnityEngine.TextMesh)UnityEngine.GameObject.Find("TextBoxPasss").GetComponent(typeof(UnityEngine.TextMesh))).text = SaveLoad.pass1;
         // Coins 1 to 9 count as taken only at exactly 1000, the value that Update writes.
         if (SaveLoad.hasCoin1 == 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemCoin1"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin1"));
         }
         if (SaveLoad.hasCoin2 == 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemCoin2"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin2"));
         }
         if (SaveLoad.hasCoin3 == 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemCoin3"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin3"));
         }
         if (SaveLoad.hasCoin4 == 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemCoin4"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin4"));
         }
         if (SaveLoad.hasCoin5 == 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemCoin5"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin5"));
         }
         if (SaveLoad.hasCoin6 == 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemCoin6"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin6"));
         }
         if (SaveLoad.hasCoin7 == 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemCoin7"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin7"));
         }
         if (SaveLoad.hasCoin8 == 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemCoin8"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin8"));
         }
         if (SaveLoad.hasCoin9 == 1000) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemCoin9"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin9"));
         }
         // Any value other than zero removes coin 10.
         if (SaveLoad.hasCoin10 != 0) {
-            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemCoin10"));
+            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin10"));
         }
     }
     
@@ -206,8 +206,6 @@ public class GameMain : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        GameMain self;
-        self = this;
         // A click locks the cursor only while the main camera is active and the pointer is not
         // over the item button. Without the item-button check, a click on the button would grab
         // the cursor instead.
@@ -224,7 +222,6 @@ public class GameMain : UnityEngine.MonoBehaviour
             }
         }
         UnityEngine.RaycastHit hit;
-        hit = new UnityEngine.RaycastHit();
         // The ray is cast every frame, but it only takes effect when the mouse is pressed down.
         if (UnityEngine.Physics.Raycast(this.transform.position, this.transform.forward, out hit)) {
             UnityEngine.GameObject obj = hit.collider.gameObject;
@@ -234,24 +231,24 @@ public class GameMain : UnityEngine.MonoBehaviour
                 if (obj.name == "ItemBar" && !(hit.distance >= 1f) && SaveLoad.item1 < 1000) {
                     SaveLoad.item1 = 1000;
                     Msg.setMsg(SaveLoad.ITEM_GET1);
-                    UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemBar"));
+                    UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemBar"));
                     UnityEngine.GameObject.Find("getItem").audio.Play();
                 } else {
                     if (obj.name == "ItemBattery" && !(hit.distance >= 1f) && SaveLoad.item2 < 1000) {
                         SaveLoad.item2 = 1000;
-                        UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemBattery"));
+                        UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemBattery"));
                         Msg.setMsg(SaveLoad.ITEM_GET2);
                         UnityEngine.GameObject.Find("getItem").audio.Play();
                     } else {
                         if (obj.name == "ItemBinoculars" && !(hit.distance >= 1f) && SaveLoad.item3 < 1000) {
                             SaveLoad.item3 = 1000;
-                            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemBinoculars"));
+                            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemBinoculars"));
                             Msg.setMsg(SaveLoad.ITEM_GET3);
                             UnityEngine.GameObject.Find("getItem").audio.Play();
                         } else {
                             if (obj.name == "ItemBoxTop" && !(hit.distance >= 1f) && SaveLoad.item4 < 1000) {
                                 SaveLoad.item4 = 1000;
-                                UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemBoxTop"));
+                                UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemBoxTop"));
                                 Msg.setMsg(SaveLoad.ITEM_GET4);
                                 UnityEngine.GameObject.Find("getItem").audio.Play();
                             } else {
@@ -267,25 +264,25 @@ public class GameMain : UnityEngine.MonoBehaviour
                                 } else {
                                     if (obj.name == "ItemFlashlight1" && !(hit.distance >= 1f) && SaveLoad.item6 < 1000) {
                                         SaveLoad.item6 = 1000;
-                                        UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemFlashlight1"));
+                                        UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemFlashlight1"));
                                         Msg.setMsg(SaveLoad.ITEM_GET6);
                                         UnityEngine.GameObject.Find("getItem").audio.Play();
                                     } else {
                                         if (obj.name == "ItemKey" && !(hit.distance >= 1f) && SaveLoad.item7 < 1000) {
                                             SaveLoad.item7 = 1000;
-                                            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemKey"));
+                                            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemKey"));
                                             Msg.setMsg(SaveLoad.ITEM_GET7);
                                             UnityEngine.GameObject.Find("getItem").audio.Play();
                                         } else {
                                             if (obj.name == "ItemMemoDrum" && !(hit.distance >= 1f) && SaveLoad.item8 < 1000) {
                                                 SaveLoad.item8 = 1000;
-                                                UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemMemoDrum"));
+                                                UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemMemoDrum"));
                                                 Msg.setMsg(SaveLoad.ITEM_GET8);
                                                 UnityEngine.GameObject.Find("getItem").audio.Play();
                                             } else {
                                                 if (obj.name == "ItemNet" && !(hit.distance >= 1f) && SaveLoad.item10 < 1000) {
                                                     SaveLoad.item10 = 1000;
-                                                    UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemNet"));
+                                                    UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemNet"));
                                                     Msg.setMsg(SaveLoad.ITEM_GET10);
                                                     UnityEngine.GameObject.Find("getItem").audio.Play();
                                                 } else {
@@ -300,13 +297,13 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                         SaveLoad.item11 = 1000;
                                                         SaveLoad.SELECTED_ITEM = "NO_SELECTED_ITEM";
                                                         ((AboutItem)UnityEngine.GameObject.Find("GOAboutItem").GetComponent(typeof(AboutItem))).setNoItem();
-                                                        UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemScrewdriver"));
+                                                        UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemScrewdriver"));
                                                         Msg.setMsg(SaveLoad.ITEM_GET11);
                                                         UnityEngine.GameObject.Find("getItem").audio.Play();
                                                     } else {
                                                         if (obj.name == "ItemSickle" && !(hit.distance >= 1f) && SaveLoad.item12 < 1000) {
                                                             SaveLoad.item12 = 1000;
-                                                            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemSickle"));
+                                                            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemSickle"));
                                                             Msg.setMsg(SaveLoad.ITEM_GET12);
                                                             UnityEngine.GameObject.Find("getItem").audio.Play();
                                                         } else {
@@ -317,7 +314,7 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                             // repeat the reveal.
                                                             if (obj.name == "ObjPalmTree" && !(hit.distance >= 1f) && SaveLoad.item13 < 1000 && UnityEngine.GameObject.Find("ItemTreasure").renderer.enabled) {
                                                                 SaveLoad.item13 = 1000;
-                                                                UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ItemTreasure"));
+                                                                UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemTreasure"));
                                                                 Msg.setMsg(SaveLoad.ITEM_GET13);
                                                                 UnityEngine.GameObject.Find("getItem").audio.Play();
                                                             } else {
@@ -329,7 +326,7 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                                     SaveLoad.item1 = 9999;
                                                                     SaveLoad.SELECTED_ITEM = "NO_SELECTED_ITEM";
                                                                     ((AboutItem)UnityEngine.GameObject.Find("GOAboutItem").GetComponent(typeof(AboutItem))).setNoItem();
-                                                                    UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ObjHouse1Door1"));
+                                                                    UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ObjHouse1Door1"));
                                                                     UnityEngine.GameObject.Find("ObjHouse1Door2").renderer.enabled = true;
                                                                     Msg.setMsg("!!!");
                                                                     UnityEngine.GameObject.Find("getItem").audio.Play();
@@ -393,7 +390,7 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                                                                 // Each push adds 500 along the view direction and
                                                                                                 // 500 upward, so where the drum ends up depends on
                                                                                                 // the camera angle.
-                                                                                                obj.rigidbody.AddForce(self.transform.forward * 500f);
+                                                                                                obj.rigidbody.AddForce(this.transform.forward * 500f);
                                                                                                 obj.rigidbody.AddForce(UnityEngine.Vector3.up * 500f);
                                                                                                 UnityEngine.GameObject.Find("ItemKey").collider.enabled = true;
                                                                                                 UnityEngine.GameObject.Find("LightKey").light.enabled = true;
@@ -411,7 +408,7 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                                                                         SaveLoad.item7 = 9999;
                                                                                                         SaveLoad.SELECTED_ITEM = "NO_SELECTED_ITEM";
                                                                                                         ((AboutItem)UnityEngine.GameObject.Find("GOAboutItem").GetComponent(typeof(AboutItem))).setNoItem();
-                                                                                                        UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ObjCaveDoor"));
+                                                                                                        UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ObjCaveDoor"));
                                                                                                         Msg.setMsg("!!!");
                                                                                                         UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                     } else {
@@ -423,7 +420,7 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                                                                             // screen.
                                                                                                             if (obj.name == "ObjHouseObjHouse2Door1" && !(hit.distance >= 1f) && !SaveLoad.openPass2) {
                                                                                                                 UnityEngine.Screen.lockCursor = false;
-                                                                                                                ((CameraChanger)self.GetComponent(typeof(CameraChanger))).changeCameraOther();
+                                                                                                                ((CameraChanger)this.GetComponent(typeof(CameraChanger))).changeCameraOther();
                                                                                                                 ((PrefabScript)UnityEngine.GameObject.Find("GOPassword2").GetComponent(typeof(PrefabScript))).setGOPassword2();
                                                                                                             } else {
                                                                                                                 // The box password screen opens only after item 9
@@ -434,7 +431,7 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                                                                                         Msg.setMsg(SaveLoad.PASS_NOT_KNOWN);
                                                                                                                     } else {
                                                                                                                         UnityEngine.Screen.lockCursor = false;
-                                                                                                                        ((CameraChanger)self.GetComponent(typeof(CameraChanger))).changeCameraOther();
+                                                                                                                        ((CameraChanger)this.GetComponent(typeof(CameraChanger))).changeCameraOther();
                                                                                                                         ((PrefabScript)UnityEngine.GameObject.Find("GOPassword3").GetComponent(typeof(PrefabScript))).setGOPassword3();
                                                                                                                     }
                                                                                                                 } else {
@@ -458,7 +455,7 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                                                                                             SaveLoad.item12 = 9999;
                                                                                                                             SaveLoad.SELECTED_ITEM = "NO_SELECTED_ITEM";
                                                                                                                             ((AboutItem)UnityEngine.GameObject.Find("GOAboutItem").GetComponent(typeof(AboutItem))).setNoItem();
-                                                                                                                            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find("ObjKusaTop"));
+                                                                                                                            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ObjKusaTop"));
                                                                                                                             Msg.setMsg("!!!");
                                                                                                                             UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                         } else {
@@ -480,69 +477,69 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                                                                                                     SaveLoad.isEnding = true;
                                                                                                                                     Msg.setMsg(SaveLoad.NOW_ESCAPE);
                                                                                                                                     UnityEngine.GameObject.Find("getItem").audio.Play();
-                                                                                                                                    this.StartCoroutine_Auto(self.animTimer());
-                                                                                                                                    this.StartCoroutine_Auto(self.animTimer2());
+                                                                                                                                    this.StartCoroutine_Auto(this.animTimer());
+                                                                                                                                    this.StartCoroutine_Auto(this.animTimer2());
                                                                                                                                 } else {
                                                                                                                                     if (obj.name == "ItemCoin1" && !(hit.distance >= 1f) && SaveLoad.hasCoin1 < 1000) {
                                                                                                                                         SaveLoad.hasCoin1 = 1000;
                                                                                                                                         // The coin is destroyed by looking up the hit
                                                                                                                                         // object's name. That name matches this branch, so
                                                                                                                                         // the clicked coin is the object removed.
-                                                                                                                                        UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find(((UnityEngine.Object)obj).name));
+                                                                                                                                        UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                         Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                         UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                     } else {
                                                                                                                                         if (obj.name == "ItemCoin2" && !(hit.distance >= 1f) && SaveLoad.hasCoin2 < 1000) {
                                                                                                                                             SaveLoad.hasCoin2 = 1000;
-                                                                                                                                            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find(((UnityEngine.Object)obj).name));
+                                                                                                                                            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                             Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                             UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                         } else {
                                                                                                                                             if (obj.name == "ItemCoin3" && !(hit.distance >= 1f) && SaveLoad.hasCoin3 < 1000) {
                                                                                                                                                 SaveLoad.hasCoin3 = 1000;
-                                                                                                                                                UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find(((UnityEngine.Object)obj).name));
+                                                                                                                                                UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                                 Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                                 UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                             } else {
                                                                                                                                                 if (obj.name == "ItemCoin4" && !(hit.distance >= 1f) && SaveLoad.hasCoin4 < 1000) {
                                                                                                                                                     SaveLoad.hasCoin4 = 1000;
-                                                                                                                                                    UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find(((UnityEngine.Object)obj).name));
+                                                                                                                                                    UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                                     Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                                     UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                                 } else {
                                                                                                                                                     if (obj.name == "ItemCoin5" && !(hit.distance >= 1f) && SaveLoad.hasCoin5 < 1000) {
                                                                                                                                                         SaveLoad.hasCoin5 = 1000;
-                                                                                                                                                        UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find(((UnityEngine.Object)obj).name));
+                                                                                                                                                        UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                                         Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                                         UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                                     } else {
                                                                                                                                                         if (obj.name == "ItemCoin6" && !(hit.distance >= 1f) && SaveLoad.hasCoin6 < 1000) {
                                                                                                                                                             SaveLoad.hasCoin6 = 1000;
-                                                                                                                                                            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find(((UnityEngine.Object)obj).name));
+                                                                                                                                                            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                                             Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                                             UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                                         } else {
                                                                                                                                                             if (obj.name == "ItemCoin7" && !(hit.distance >= 1f) && SaveLoad.hasCoin7 < 1000) {
                                                                                                                                                                 SaveLoad.hasCoin7 = 1000;
-                                                                                                                                                                UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find(((UnityEngine.Object)obj).name));
+                                                                                                                                                                UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                                                 Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                                                 UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                                             } else {
                                                                                                                                                                 if (obj.name == "ItemCoin8" && !(hit.distance >= 1f) && SaveLoad.hasCoin8 < 1000) {
                                                                                                                                                                     SaveLoad.hasCoin8 = 1000;
-                                                                                                                                                                    UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find(((UnityEngine.Object)obj).name));
+                                                                                                                                                                    UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                                                     Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                                                     UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                                                 } else {
                                                                                                                                                                     if (obj.name == "ItemCoin9" && !(hit.distance >= 1f) && SaveLoad.hasCoin9 < 1000) {
                                                                                                                                                                         SaveLoad.hasCoin9 = 1000;
-                                                                                                                                                                        UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find(((UnityEngine.Object)obj).name));
+                                                                                                                                                                        UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                                                         Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                                                         UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                                                     } else {
                                                                                                                                                                         if (obj.name == "ItemCoin10" && !(hit.distance >= 1f) && SaveLoad.hasCoin10 < 1000) {
                                                                                                                                                                             SaveLoad.hasCoin10 = 1000;
-                                                                                                                                                                            UnityEngine.Object.Destroy((UnityEngine.Object)UnityEngine.GameObject.Find(((UnityEngine.Object)obj).name));
+                                                                                                                                                                            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                                                             Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                                                             UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                                                         }
@@ -648,7 +645,7 @@ public class GameMain : UnityEngine.MonoBehaviour
         if (SaveLoad.hasCoin10 == 1000) {
             i += 1;
         }
-        ((UnityEngine.TextMesh)UnityEngine.GameObject.Find("TxtCoin").GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Coin: ", (object)i);
+        ((UnityEngine.TextMesh)UnityEngine.GameObject.Find("TxtCoin").GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Coin: ", i);
         UnityEngine.GameObject.Find("ZZZending").audio.Play();
     }
     

@@ -22,26 +22,25 @@ public class GameMainAboutItemBtn : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        GameMainAboutItemBtn self = this;
         // Nothing is drawn while the main camera is off or the ending is running, so the button
         // and tooltip hide together with the game view.
         if (!CameraChanger.getCameraEnabled() || SaveLoad.isEnding) return;
         // The first item name that matches SELECTED_ITEM picks the icon; when none matches,
         // including an empty selection, the placeholder image is shown.
-        if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME1) self.setBtn(SaveLoad.ITEM_IMG1);
-        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME2) self.setBtn(SaveLoad.ITEM_IMG2);
-        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME3) self.setBtn(SaveLoad.ITEM_IMG3);
-        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME4) self.setBtn(SaveLoad.ITEM_IMG4);
-        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME5) self.setBtn(SaveLoad.ITEM_IMG5);
-        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME6) self.setBtn(SaveLoad.ITEM_IMG6);
-        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME7) self.setBtn(SaveLoad.ITEM_IMG7);
-        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME8) self.setBtn(SaveLoad.ITEM_IMG8);
-        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME9) self.setBtn(SaveLoad.ITEM_IMG9);
-        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME10) self.setBtn(SaveLoad.ITEM_IMG10);
-        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME11) self.setBtn(SaveLoad.ITEM_IMG11);
-        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME12) self.setBtn(SaveLoad.ITEM_IMG12);
-        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME13) self.setBtn(SaveLoad.ITEM_IMG13);
-        else self.setBtn(SaveLoad.ITEM_IMG_NO);
+        if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME1) setBtn(SaveLoad.ITEM_IMG1);
+        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME2) setBtn(SaveLoad.ITEM_IMG2);
+        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME3) setBtn(SaveLoad.ITEM_IMG3);
+        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME4) setBtn(SaveLoad.ITEM_IMG4);
+        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME5) setBtn(SaveLoad.ITEM_IMG5);
+        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME6) setBtn(SaveLoad.ITEM_IMG6);
+        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME7) setBtn(SaveLoad.ITEM_IMG7);
+        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME8) setBtn(SaveLoad.ITEM_IMG8);
+        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME9) setBtn(SaveLoad.ITEM_IMG9);
+        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME10) setBtn(SaveLoad.ITEM_IMG10);
+        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME11) setBtn(SaveLoad.ITEM_IMG11);
+        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME12) setBtn(SaveLoad.ITEM_IMG12);
+        else if (SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME13) setBtn(SaveLoad.ITEM_IMG13);
+        else setBtn(SaveLoad.ITEM_IMG_NO);
         // This draws the tooltip text of the button drawn just above, so setBtn has to run first
         // in the same OnGUI pass.
         GUI.Label(new Rect(Screen.width-100, Screen.height-30, 100, 40), GUI.tooltip);

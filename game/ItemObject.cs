@@ -58,10 +58,10 @@ public class ItemObject : MonoBehaviour
     {
         // Every branch reacts only to the object named "First Person Controller", so other
         // colliders entering the trigger do nothing.
-        if (isGOGameOverCollider && ((Component)hit).collider.name == "First Person Controller")
+        if (isGOGameOverCollider && hit.collider.name == "First Person Controller")
             Application.LoadLevel("GameOver");
         else
-        if (isGOCaveLightOff && ((Component)hit).collider.name == "First Person Controller")
+        if (isGOCaveLightOff && hit.collider.name == "First Person Controller")
         {
             // Item5 equal to 9999 lets the player into the dark cave with the point light on. Any
             // other value pushes the player back to a fixed spot with a message.
@@ -77,7 +77,7 @@ public class ItemObject : MonoBehaviour
             }
         }
         else
-        if (isGOCaveLightOn && ((Component)hit).collider.name == "First Person Controller")
+        if (isGOCaveLightOn && hit.collider.name == "First Person Controller")
         {
             // Undoes the cave-off swap: the flashlight comes back on and the cave point light goes
             // off.
@@ -85,88 +85,88 @@ public class ItemObject : MonoBehaviour
             GameObject.Find("ZZZPoint light").light.enabled = false;
         }
         else
-        if (isSickle && ((Component)hit).collider.name == "First Person Controller")
+        if (isSickle && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("LightSickle").light.enabled = true;
         }
         else
-        if (isBar && ((Component)hit).collider.name == "First Person Controller")
+        if (isBar && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("LightBar").light.enabled = true;
         }
         else
-        if (isRadio && ((Component)hit).collider.name == "First Person Controller")
+        if (isRadio && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("LightRadio").light.enabled = true;
         }
         else
-        if (isBox && ((Component)hit).collider.name == "First Person Controller")
+        if (isBox && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("LightBox").light.enabled = true;
         }
         else
-        if (isFlashlight && ((Component)hit).collider.name == "First Person Controller")
+        if (isFlashlight && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("Lightflashlight").light.enabled = true;
         }
         else
-        if (isMemoDrum && ((Component)hit).collider.name == "First Person Controller")
+        if (isMemoDrum && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("LightMemoDrum").light.enabled = true;
         }
         else
-        if (isDryCell && ((Component)hit).collider.name == "First Person Controller")
+        if (isDryCell && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("LightBag").light.enabled = true;
         }
         else
-        if (isKey && ((Component)hit).collider.name == "First Person Controller")
+        if (isKey && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("LightKey").light.enabled = true;
         }
         else
-        if (isNet && ((Component)hit).collider.name == "First Person Controller")
+        if (isNet && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("LightNet").light.enabled = true;
         }
         else
-        if (isHouse2Pass1000 && ((Component)hit).collider.name == "First Person Controller")
+        if (isHouse2Pass1000 && hit.collider.name == "First Person Controller")
         {
             // The four House2Pass spots each show one object on entry and hide it again on exit.
             GameObject.Find("House2Pass1000").renderer.enabled = true;
         }
         else
-        if (isHouse2Pass100 && ((Component)hit).collider.name == "First Person Controller")
+        if (isHouse2Pass100 && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("House2Pass100").renderer.enabled = true;
         }
         else
-        if (isHouse2Pass10 && ((Component)hit).collider.name == "First Person Controller")
+        if (isHouse2Pass10 && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("House2Pass10").renderer.enabled = true;
         }
         else
-        if (isHouse2Pass1 && ((Component)hit).collider.name == "First Person Controller")
+        if (isHouse2Pass1 && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("House2Pass1").renderer.enabled = true;
         }
         else
-        if (isBinoclars && ((Component)hit).collider.name == "First Person Controller")
+        if (isBinoclars && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("LightBinoclars").light.enabled = true;
         }
         else
-        if (isBoxWood1 && ((Component)hit).collider.name == "First Person Controller")
+        if (isBoxWood1 && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("LightBoxWood1").light.enabled = true;
         }
         else
-        if (isBattery && ((Component)hit).collider.name == "First Person Controller")
+        if (isBattery && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("LightBattery").light.enabled = true;
         }
         else
-        if (isStairUp && ((Component)hit).collider.name == "First Person Controller" && SaveLoad.item3 != 9999)
+        if (isStairUp && hit.collider.name == "First Person Controller" && SaveLoad.item3 != 9999)
         {
             GameObject.Find("LightStairUp").light.enabled = true;
             GameObject.Find("LightStairUp").collider.enabled = true;
@@ -174,24 +174,24 @@ public class ItemObject : MonoBehaviour
             GameObject.Find("getItem").audio.Play();
         }
         else
-        if (isKusa && ((Component)hit).collider.name == "First Person Controller" && SaveLoad.item3 != 9999)
+        if (isKusa && hit.collider.name == "First Person Controller" && SaveLoad.item3 != 9999)
             Msg.setMsg(SaveLoad.IKIDOMARI);
         else
-        if (isBoxPasss && ((Component)hit).collider.name == "First Person Controller")
+        if (isBoxPasss && hit.collider.name == "First Person Controller")
         {
             // The flag stays true after leaving. Only the shown text is hidden again on exit.
             SaveLoad.lookSougenPass = true;
             GameObject.Find("TextBoxPasss").renderer.enabled = true;
         }
         else
-        if (isPalmCube && ((Component)hit).collider.name == "First Person Controller")
+        if (isPalmCube && hit.collider.name == "First Person Controller")
         {
             // Like the box spot, this flag stays set for the rest of the session.
             SaveLoad.lookPalmCube = true;
             Msg.setMsg("!!!");
         }
         else
-        if (isDirectionSign && ((Component)hit).collider.name == "First Person Controller")
+        if (isDirectionSign && hit.collider.name == "First Person Controller")
             Msg.setMsg(SaveLoad.DIRECTION_SIGN);
     }
 
@@ -202,77 +202,77 @@ public class ItemObject : MonoBehaviour
     public virtual void OnTriggerExit(Collider hit)
     {
         // The game-over spot has already loaded another scene, so leaving it needs no handling.
-        if (isGOGameOverCollider && ((Component)hit).collider.name == "First Person Controller")
+        if (isGOGameOverCollider && hit.collider.name == "First Person Controller")
             return;
-        if (isSickle && ((Component)hit).collider.name == "First Person Controller")
+        if (isSickle && hit.collider.name == "First Person Controller")
             GameObject.Find("LightSickle").light.enabled = false;
         else
-        if (isBar && ((Component)hit).collider.name == "First Person Controller")
+        if (isBar && hit.collider.name == "First Person Controller")
             GameObject.Find("LightBar").light.enabled = false;
         else
-        if (isRadio && ((Component)hit).collider.name == "First Person Controller")
+        if (isRadio && hit.collider.name == "First Person Controller")
             GameObject.Find("LightRadio").light.enabled = false;
         else
-        if (isBox && ((Component)hit).collider.name == "First Person Controller")
+        if (isBox && hit.collider.name == "First Person Controller")
             GameObject.Find("LightBox").light.enabled = false;
         else
-        if (isFlashlight && ((Component)hit).collider.name == "First Person Controller")
+        if (isFlashlight && hit.collider.name == "First Person Controller")
             GameObject.Find("Lightflashlight").light.enabled = false;
         else
-        if (isMemoDrum && ((Component)hit).collider.name == "First Person Controller")
+        if (isMemoDrum && hit.collider.name == "First Person Controller")
             GameObject.Find("LightMemoDrum").light.enabled = false;
         else
-        if (isDryCell && ((Component)hit).collider.name == "First Person Controller")
+        if (isDryCell && hit.collider.name == "First Person Controller")
             GameObject.Find("LightBag").light.enabled = false;
         else
-        if (isKey && ((Component)hit).collider.name == "First Person Controller")
+        if (isKey && hit.collider.name == "First Person Controller")
             GameObject.Find("LightKey").light.enabled = false;
         else
-        if (isNet && ((Component)hit).collider.name == "First Person Controller")
+        if (isNet && hit.collider.name == "First Person Controller")
             GameObject.Find("LightNet").light.enabled = false;
         else
-        if (isHouse2Pass1000 && ((Component)hit).collider.name == "First Person Controller")
+        if (isHouse2Pass1000 && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("House2Pass1000").renderer.enabled = false;
         }
         else
-        if (isHouse2Pass100 && ((Component)hit).collider.name == "First Person Controller")
+        if (isHouse2Pass100 && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("House2Pass100").renderer.enabled = false;
         }
         else
-        if (isHouse2Pass10 && ((Component)hit).collider.name == "First Person Controller")
+        if (isHouse2Pass10 && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("House2Pass10").renderer.enabled = false;
         }
         else
-        if (isHouse2Pass1 && ((Component)hit).collider.name == "First Person Controller")
+        if (isHouse2Pass1 && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("House2Pass1").renderer.enabled = false;
         }
         else
-        if (isBinoclars && ((Component)hit).collider.name == "First Person Controller")
+        if (isBinoclars && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("LightBinoclars").light.enabled = false;
         }
         else
-        if (isBoxWood1 && ((Component)hit).collider.name == "First Person Controller")
+        if (isBoxWood1 && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("LightBoxWood1").light.enabled = false;
         }
         else
-        if (isBattery && ((Component)hit).collider.name == "First Person Controller")
+        if (isBattery && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("LightBattery").light.enabled = false;
         }
         else
-        if (isStairUp && ((Component)hit).collider.name == "First Person Controller" && SaveLoad.item3 != 9999)
+        if (isStairUp && hit.collider.name == "First Person Controller" && SaveLoad.item3 != 9999)
         {
             GameObject.Find("LightStairUp").light.enabled = false;
             GameObject.Find("LightStairUp").collider.enabled = false;
         }
         else
-        if (isBoxPasss && ((Component)hit).collider.name == "First Person Controller")
+        if (isBoxPasss && hit.collider.name == "First Person Controller")
         {
             GameObject.Find("TextBoxPasss").renderer.enabled = false;
         }
