@@ -131,9 +131,9 @@ public class AboutItem : MonoBehaviour {
 	/// ignore the button's result.
 	/// </summary>
 	void setBtn (int itm, string itmName, Texture2D btnImg, Rect r, int arNum) {
-		if( itm >= 9999 ) {
+		if( itm >= SaveLoad.USE_ITEM ) {
 			GUI.Button(r, usedItemImg);
-		} else if (itm < 1000) {
+		} else if (itm < SaveLoad.HAS_ITEM) {
 			GUI.Button(r, noItemImg);
 		} else {
 			if( GUI.Button(r, btnImg) ) {
@@ -200,10 +200,10 @@ public class AboutItem : MonoBehaviour {
 			msg = selectedItemBtnImgName;
 
 			// ライトが全部使えた場合、やったぜモードへ変更
-			if( SaveLoad.item5 == 1000 && SaveLoad.item6 == 1000
+			if( SaveLoad.item5 == SaveLoad.HAS_ITEM && SaveLoad.item6 == SaveLoad.HAS_ITEM
 			   && selectedItemBtnImgName == SaveLoad.ITEM_NAME6 && SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME5 ) {
 				// 使用済みに変更
-				SaveLoad.item5 = 9999;
+				SaveLoad.item5 = SaveLoad.USE_ITEM;
 				
 				// 選択したアイテムをNEW LIGHTに
 				SaveLoad.SELECTED_ITEM = SaveLoad.ITEM_NAME6;
@@ -223,7 +223,7 @@ public class AboutItem : MonoBehaviour {
 				// 音を流す
 				GameObject.Find("getItem").audio.Play();
 				
-			} else if( SaveLoad.item4 == 1000 && selectedItemBtnImgName == SaveLoad.ITEM_NAME4 
+			} else if( SaveLoad.item4 == SaveLoad.HAS_ITEM && selectedItemBtnImgName == SaveLoad.ITEM_NAME4 
 				   && SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME4 ) { 
 				// The password prompt opens only after lookSougenPass is set. Otherwise a hint
 				// message is shown.

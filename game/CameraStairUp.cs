@@ -16,7 +16,7 @@ public class CameraStairUp : MonoBehaviour
             {
                 // Resets the selected item before restoring the main camera, so the close-up does
                 // not keep a stale selection.
-                SaveLoad.item3 = 9999;
+                SaveLoad.item3 = SaveLoad.USE_ITEM;
                 SaveLoad.SELECTED_ITEM = "NO_SELECTED_ITEM";
                 ((AboutItem)GameObject.Find("GOAboutItem").GetComponent(typeof(AboutItem))).setNoItem();
                 ((CameraChanger)GameObject.Find("First Person Controller").GetComponent(typeof(CameraChanger))).changeCameraMain();

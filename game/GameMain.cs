@@ -39,64 +39,64 @@ public class GameMain : UnityEngine.MonoBehaviour
         this.gameObject.transform.eulerAngles = angles;
         // Values of 1000 and above mean the bar was taken, so its pickup is removed. Only a value
         // above 1000 (used, 9999) also replays the opened door.
-        if (SaveLoad.item1 >= 1000) {
+        if (SaveLoad.item1 >= SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemBar"));
-            if (SaveLoad.item1 > 1000) {
+            if (SaveLoad.item1 > SaveLoad.HAS_ITEM) {
                 UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ObjHouse1Door1"));
                 UnityEngine.GameObject.Find("ObjHouse1Door2").renderer.enabled = true;
             }
         }
-        if (SaveLoad.item2 >= 1000) {
+        if (SaveLoad.item2 >= SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemBattery"));
             // Only the used state (9999) shows and enables the airship. This matches the radio
             // branch in Update where the battery is used.
-            if (SaveLoad.item2 >= 9999) {
+            if (SaveLoad.item2 >= SaveLoad.USE_ITEM) {
                 UnityEngine.GameObject.Find("ObjAirShip").renderer.enabled = true;
                 UnityEngine.GameObject.Find("ObjAirShip").collider.enabled = true;
             }
         }
-        if (SaveLoad.item3 >= 1000) {
+        if (SaveLoad.item3 >= SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemBinoculars"));
         }
-        if (SaveLoad.item4 >= 1000) {
+        if (SaveLoad.item4 >= SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemBoxTop"));
         }
-        if (SaveLoad.item5 >= 1000) {
+        if (SaveLoad.item5 >= SaveLoad.HAS_ITEM) {
             UnityEngine.GameObject.Find("ObjBagTop").collider.enabled = false;
             UnityEngine.GameObject.Find("LightBag").light.enabled = false;
             // After the bag is used, the slot for item 6 shows the second flashlight texture from
             // Resources.
-            if (SaveLoad.item5 == 9999) {
+            if (SaveLoad.item5 == SaveLoad.USE_ITEM) {
                 SaveLoad.ITEM_IMG6 = (UnityEngine.Texture2D)UnityEngine.Resources.Load("item/flashlight2");
             }
         }
-        if (SaveLoad.item6 >= 1000) {
+        if (SaveLoad.item6 >= SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemFlashlight1"));
         }
-        if (SaveLoad.item7 >= 1000) {
+        if (SaveLoad.item7 >= SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemKey"));
-            if (SaveLoad.item7 > 1000) {
+            if (SaveLoad.item7 > SaveLoad.HAS_ITEM) {
                 UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ObjCaveDoor"));
             }
         }
-        if (SaveLoad.item8 >= 1000) {
+        if (SaveLoad.item8 >= SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemMemoDrum"));
             // Replays the drum push from Update and re-enables the key collider. This must run
             // before any step that could remove ItemKey, because Find would then return null. The
             // force points along this object's forward axis, so it depends on the camera angles
             // restored above.
-            if (SaveLoad.item8 == 9999) {
+            if (SaveLoad.item8 == SaveLoad.USE_ITEM) {
                 UnityEngine.GameObject.Find("ObjDrumBlack").rigidbody.AddForce(this.transform.forward * 500f);
                 UnityEngine.GameObject.Find("ObjDrumBlack").rigidbody.AddForce(UnityEngine.Vector3.up * 500f);
                 UnityEngine.GameObject.Find("ItemKey").collider.enabled = true;
             }
         }
-        if (SaveLoad.item10 >= 1000) {
+        if (SaveLoad.item10 >= SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemNet"));
         }
-        if (SaveLoad.item11 >= 1000) {
+        if (SaveLoad.item11 >= SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemScrewdriver"));
-            if (SaveLoad.item11 == 9999) {
+            if (SaveLoad.item11 == SaveLoad.USE_ITEM) {
                 UnityEngine.Vector3 partsPosition = UnityEngine.GameObject.Find("ObjHouse1Parts").transform.position;
                 // Same target coordinates as in the radio branch of Update, so the parts are
                 // placed the same way after a reload.
@@ -107,13 +107,13 @@ public class GameMain : UnityEngine.MonoBehaviour
                 UnityEngine.GameObject.Find("ObjHouse1Parts").transform.position = partsPosition;
             }
         }
-        if (SaveLoad.item12 >= 1000) {
+        if (SaveLoad.item12 >= SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemSickle"));
-            if (SaveLoad.item12 == 9999) {
+            if (SaveLoad.item12 == SaveLoad.USE_ITEM) {
                 UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ObjKusaTop"));
             }
         }
-        if (SaveLoad.item13 >= 1000) {
+        if (SaveLoad.item13 >= SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemTreasure"));
         }
         // An opened password door or box is saved as a flag and not as an item counter. The opened
@@ -165,31 +165,31 @@ public class GameMain : UnityEngine.MonoBehaviour
         UnityEngine.GameObject.Find("House2Pass1").renderer.material.color = UnityEngine.Color.blue;
         ((UnityEngine.TextMesh)UnityEngine.GameObject.Find("TextBoxPasss").GetComponent(typeof(UnityEngine.TextMesh))).text = SaveLoad.pass1;
         // Coins 1 to 9 count as taken only at exactly 1000, the value that Update writes.
-        if (SaveLoad.hasCoin1 == 1000) {
+        if (SaveLoad.hasCoin1 == SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin1"));
         }
-        if (SaveLoad.hasCoin2 == 1000) {
+        if (SaveLoad.hasCoin2 == SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin2"));
         }
-        if (SaveLoad.hasCoin3 == 1000) {
+        if (SaveLoad.hasCoin3 == SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin3"));
         }
-        if (SaveLoad.hasCoin4 == 1000) {
+        if (SaveLoad.hasCoin4 == SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin4"));
         }
-        if (SaveLoad.hasCoin5 == 1000) {
+        if (SaveLoad.hasCoin5 == SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin5"));
         }
-        if (SaveLoad.hasCoin6 == 1000) {
+        if (SaveLoad.hasCoin6 == SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin6"));
         }
-        if (SaveLoad.hasCoin7 == 1000) {
+        if (SaveLoad.hasCoin7 == SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin7"));
         }
-        if (SaveLoad.hasCoin8 == 1000) {
+        if (SaveLoad.hasCoin8 == SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin8"));
         }
-        if (SaveLoad.hasCoin9 == 1000) {
+        if (SaveLoad.hasCoin9 == SaveLoad.HAS_ITEM) {
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemCoin9"));
         }
         // Any value other than zero removes coin 10.
@@ -228,26 +228,26 @@ public class GameMain : UnityEngine.MonoBehaviour
             if (UnityEngine.Input.GetMouseButtonDown(0) && !((GameMainAboutItemBtn)this.GetComponent(typeof(GameMainAboutItemBtn))).isItemBtnPosition()) {
                 // Every pickup and use needs a hit closer than 1 unit. A distance of exactly 1 is
                 // rejected. The "< 1000" check stops a second pickup of the same item.
-                if (obj.name == "ItemBar" && !(hit.distance >= 1f) && SaveLoad.item1 < 1000) {
-                    SaveLoad.item1 = 1000;
+                if (obj.name == "ItemBar" && !(hit.distance >= 1f) && SaveLoad.item1 < SaveLoad.HAS_ITEM) {
+                    SaveLoad.item1 = SaveLoad.HAS_ITEM;
                     Msg.setMsg(SaveLoad.ITEM_GET1);
                     UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemBar"));
                     UnityEngine.GameObject.Find("getItem").audio.Play();
                 } else {
-                    if (obj.name == "ItemBattery" && !(hit.distance >= 1f) && SaveLoad.item2 < 1000) {
-                        SaveLoad.item2 = 1000;
+                    if (obj.name == "ItemBattery" && !(hit.distance >= 1f) && SaveLoad.item2 < SaveLoad.HAS_ITEM) {
+                        SaveLoad.item2 = SaveLoad.HAS_ITEM;
                         UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemBattery"));
                         Msg.setMsg(SaveLoad.ITEM_GET2);
                         UnityEngine.GameObject.Find("getItem").audio.Play();
                     } else {
-                        if (obj.name == "ItemBinoculars" && !(hit.distance >= 1f) && SaveLoad.item3 < 1000) {
-                            SaveLoad.item3 = 1000;
+                        if (obj.name == "ItemBinoculars" && !(hit.distance >= 1f) && SaveLoad.item3 < SaveLoad.HAS_ITEM) {
+                            SaveLoad.item3 = SaveLoad.HAS_ITEM;
                             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemBinoculars"));
                             Msg.setMsg(SaveLoad.ITEM_GET3);
                             UnityEngine.GameObject.Find("getItem").audio.Play();
                         } else {
-                            if (obj.name == "ItemBoxTop" && !(hit.distance >= 1f) && SaveLoad.item4 < 1000) {
-                                SaveLoad.item4 = 1000;
+                            if (obj.name == "ItemBoxTop" && !(hit.distance >= 1f) && SaveLoad.item4 < SaveLoad.HAS_ITEM) {
+                                SaveLoad.item4 = SaveLoad.HAS_ITEM;
                                 UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemBoxTop"));
                                 Msg.setMsg(SaveLoad.ITEM_GET4);
                                 UnityEngine.GameObject.Find("getItem").audio.Play();
@@ -255,33 +255,33 @@ public class GameMain : UnityEngine.MonoBehaviour
                                 // The bag is not destroyed. Its collider and light are switched
                                 // off so the ray passes through it, and Start does the same after
                                 // a reload.
-                                if (obj.name == "ObjBagTop" && !(hit.distance >= 1f) && SaveLoad.item5 < 1000) {
-                                    SaveLoad.item5 = 1000;
+                                if (obj.name == "ObjBagTop" && !(hit.distance >= 1f) && SaveLoad.item5 < SaveLoad.HAS_ITEM) {
+                                    SaveLoad.item5 = SaveLoad.HAS_ITEM;
                                     UnityEngine.GameObject.Find("ObjBagTop").collider.enabled = false;
                                     UnityEngine.GameObject.Find("LightBag").light.enabled = false;
                                     Msg.setMsg(SaveLoad.ITEM_GET5);
                                     UnityEngine.GameObject.Find("getItem").audio.Play();
                                 } else {
-                                    if (obj.name == "ItemFlashlight1" && !(hit.distance >= 1f) && SaveLoad.item6 < 1000) {
-                                        SaveLoad.item6 = 1000;
+                                    if (obj.name == "ItemFlashlight1" && !(hit.distance >= 1f) && SaveLoad.item6 < SaveLoad.HAS_ITEM) {
+                                        SaveLoad.item6 = SaveLoad.HAS_ITEM;
                                         UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemFlashlight1"));
                                         Msg.setMsg(SaveLoad.ITEM_GET6);
                                         UnityEngine.GameObject.Find("getItem").audio.Play();
                                     } else {
-                                        if (obj.name == "ItemKey" && !(hit.distance >= 1f) && SaveLoad.item7 < 1000) {
-                                            SaveLoad.item7 = 1000;
+                                        if (obj.name == "ItemKey" && !(hit.distance >= 1f) && SaveLoad.item7 < SaveLoad.HAS_ITEM) {
+                                            SaveLoad.item7 = SaveLoad.HAS_ITEM;
                                             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemKey"));
                                             Msg.setMsg(SaveLoad.ITEM_GET7);
                                             UnityEngine.GameObject.Find("getItem").audio.Play();
                                         } else {
-                                            if (obj.name == "ItemMemoDrum" && !(hit.distance >= 1f) && SaveLoad.item8 < 1000) {
-                                                SaveLoad.item8 = 1000;
+                                            if (obj.name == "ItemMemoDrum" && !(hit.distance >= 1f) && SaveLoad.item8 < SaveLoad.HAS_ITEM) {
+                                                SaveLoad.item8 = SaveLoad.HAS_ITEM;
                                                 UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemMemoDrum"));
                                                 Msg.setMsg(SaveLoad.ITEM_GET8);
                                                 UnityEngine.GameObject.Find("getItem").audio.Play();
                                             } else {
-                                                if (obj.name == "ItemNet" && !(hit.distance >= 1f) && SaveLoad.item10 < 1000) {
-                                                    SaveLoad.item10 = 1000;
+                                                if (obj.name == "ItemNet" && !(hit.distance >= 1f) && SaveLoad.item10 < SaveLoad.HAS_ITEM) {
+                                                    SaveLoad.item10 = SaveLoad.HAS_ITEM;
                                                     UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemNet"));
                                                     Msg.setMsg(SaveLoad.ITEM_GET10);
                                                     UnityEngine.GameObject.Find("getItem").audio.Play();
@@ -292,17 +292,17 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                     // screwdriver instead of the hint. It marks item10
                                                     // as used (9999) and item11 as held (1000) in one
                                                     // step.
-                                                    if (obj.name == "ZZZWater Ike Nighttime Simple Water" && !(hit.distance >= 1f) && SaveLoad.item11 < 1000 && SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME10) {
-                                                        SaveLoad.item10 = 9999;
-                                                        SaveLoad.item11 = 1000;
+                                                    if (obj.name == "ZZZWater Ike Nighttime Simple Water" && !(hit.distance >= 1f) && SaveLoad.item11 < SaveLoad.HAS_ITEM && SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME10) {
+                                                        SaveLoad.item10 = SaveLoad.USE_ITEM;
+                                                        SaveLoad.item11 = SaveLoad.HAS_ITEM;
                                                         SaveLoad.SELECTED_ITEM = "NO_SELECTED_ITEM";
                                                         ((AboutItem)UnityEngine.GameObject.Find("GOAboutItem").GetComponent(typeof(AboutItem))).setNoItem();
                                                         UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemScrewdriver"));
                                                         Msg.setMsg(SaveLoad.ITEM_GET11);
                                                         UnityEngine.GameObject.Find("getItem").audio.Play();
                                                     } else {
-                                                        if (obj.name == "ItemSickle" && !(hit.distance >= 1f) && SaveLoad.item12 < 1000) {
-                                                            SaveLoad.item12 = 1000;
+                                                        if (obj.name == "ItemSickle" && !(hit.distance >= 1f) && SaveLoad.item12 < SaveLoad.HAS_ITEM) {
+                                                            SaveLoad.item12 = SaveLoad.HAS_ITEM;
                                                             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemSickle"));
                                                             Msg.setMsg(SaveLoad.ITEM_GET12);
                                                             UnityEngine.GameObject.Find("getItem").audio.Play();
@@ -312,8 +312,8 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                             // branch. Both branches use ObjPalmTree, so this one
                                                             // has to come first or a second click would only
                                                             // repeat the reveal.
-                                                            if (obj.name == "ObjPalmTree" && !(hit.distance >= 1f) && SaveLoad.item13 < 1000 && UnityEngine.GameObject.Find("ItemTreasure").renderer.enabled) {
-                                                                SaveLoad.item13 = 1000;
+                                                            if (obj.name == "ObjPalmTree" && !(hit.distance >= 1f) && SaveLoad.item13 < SaveLoad.HAS_ITEM && UnityEngine.GameObject.Find("ItemTreasure").renderer.enabled) {
+                                                                SaveLoad.item13 = SaveLoad.HAS_ITEM;
                                                                 UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ItemTreasure"));
                                                                 Msg.setMsg(SaveLoad.ITEM_GET13);
                                                                 UnityEngine.GameObject.Find("getItem").audio.Play();
@@ -322,8 +322,8 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                                 // (1000) and selected. Each use clears the selection
                                                                 // and the item panel so the used item cannot be
                                                                 // applied again.
-                                                                if (obj.name == "ObjHouse4" && !(hit.distance >= 1f) && SaveLoad.item1 == 1000 && SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME1) {
-                                                                    SaveLoad.item1 = 9999;
+                                                                if (obj.name == "ObjHouse4" && !(hit.distance >= 1f) && SaveLoad.item1 == SaveLoad.HAS_ITEM && SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME1) {
+                                                                    SaveLoad.item1 = SaveLoad.USE_ITEM;
                                                                     SaveLoad.SELECTED_ITEM = "NO_SELECTED_ITEM";
                                                                     ((AboutItem)UnityEngine.GameObject.Find("GOAboutItem").GetComponent(typeof(AboutItem))).setNoItem();
                                                                     UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ObjHouse1Door1"));
@@ -341,8 +341,8 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                                         // repeat the rescue call. The plain message branches
                                                                         // come last. Moving a message branch up would hide a
                                                                         // use branch.
-                                                                        if (obj.name == "GORadio" && !(hit.distance >= 1f) && SaveLoad.item11 == 1000 && SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME11) {
-                                                                            SaveLoad.item11 = 9999;
+                                                                        if (obj.name == "GORadio" && !(hit.distance >= 1f) && SaveLoad.item11 == SaveLoad.HAS_ITEM && SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME11) {
+                                                                            SaveLoad.item11 = SaveLoad.USE_ITEM;
                                                                             SaveLoad.SELECTED_ITEM = "NO_SELECTED_ITEM";
                                                                             ((AboutItem)UnityEngine.GameObject.Find("GOAboutItem").GetComponent(typeof(AboutItem))).setNoItem();
                                                                             UnityEngine.Vector3 partsPosition = UnityEngine.GameObject.Find("ObjHouse1Parts").transform.position;
@@ -354,8 +354,8 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                                             Msg.setMsg(SaveLoad.BATTERY_NECESSARY);
                                                                             UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                         } else {
-                                                                            if (obj.name == "GORadio" && !(hit.distance >= 1f) && SaveLoad.item11 == 9999 && SaveLoad.item2 == 1000 && SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME2) {
-                                                                                SaveLoad.item2 = 9999;
+                                                                            if (obj.name == "GORadio" && !(hit.distance >= 1f) && SaveLoad.item11 == SaveLoad.USE_ITEM && SaveLoad.item2 == SaveLoad.HAS_ITEM && SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME2) {
+                                                                                SaveLoad.item2 = SaveLoad.USE_ITEM;
                                                                                 SaveLoad.SELECTED_ITEM = "NO_SELECTED_ITEM";
                                                                                 ((AboutItem)UnityEngine.GameObject.Find("GOAboutItem").GetComponent(typeof(AboutItem))).setNoItem();
                                                                                 UnityEngine.GameObject.Find("ObjAirShip").renderer.enabled = true;
@@ -366,25 +366,25 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                                                 // After the battery is used, later clicks repeat
                                                                                 // only the alert and the message. They do not touch
                                                                                 // the airship again.
-                                                                                if (obj.name == "GORadio" && !(hit.distance >= 1f) && SaveLoad.item2 == 9999) {
+                                                                                if (obj.name == "GORadio" && !(hit.distance >= 1f) && SaveLoad.item2 == SaveLoad.USE_ITEM) {
                                                                                     UnityEngine.GameObject.Find("alert2").audio.Play();
                                                                                     Msg.setMsg(SaveLoad.GO_RESCUE);
                                                                                 } else {
-                                                                                    if (obj.name == "GORadio" && !(hit.distance >= 1f) && SaveLoad.item11 == 9999) {
+                                                                                    if (obj.name == "GORadio" && !(hit.distance >= 1f) && SaveLoad.item11 == SaveLoad.USE_ITEM) {
                                                                                         Msg.setMsg(SaveLoad.BATTERY_NECESSARY);
                                                                                     } else {
                                                                                         // Any item11 value below 9999 reaches here,
                                                                                         // including when item 11 is held but was not
                                                                                         // selected.
-                                                                                        if (obj.name == "GORadio" && !(hit.distance >= 1f) && SaveLoad.item11 < 9999) {
+                                                                                        if (obj.name == "GORadio" && !(hit.distance >= 1f) && SaveLoad.item11 < SaveLoad.USE_ITEM) {
                                                                                             Msg.setMsg(SaveLoad.BREAK_RADIO_TELEPHON);
                                                                                         } else {
                                                                                             // The DRUM_BLACK flag and item8 == 1000 both stop
                                                                                             // the push from repeating. Clicking the drum never
                                                                                             // needs the item selected, unlike the other uses.
-                                                                                            if (obj.name == "ObjDrumBlack" && !(hit.distance >= 1f) && SaveLoad.item8 == 1000 && !SaveLoad.DRUM_BLACK) {
+                                                                                            if (obj.name == "ObjDrumBlack" && !(hit.distance >= 1f) && SaveLoad.item8 == SaveLoad.HAS_ITEM && !SaveLoad.DRUM_BLACK) {
                                                                                                 SaveLoad.DRUM_BLACK = true;
-                                                                                                SaveLoad.item8 = 9999;
+                                                                                                SaveLoad.item8 = SaveLoad.USE_ITEM;
                                                                                                 SaveLoad.SELECTED_ITEM = "NO_SELECTED_ITEM";
                                                                                                 ((AboutItem)UnityEngine.GameObject.Find("GOAboutItem").GetComponent(typeof(AboutItem))).setNoItem();
                                                                                                 // Each push adds 500 along the view direction and
@@ -401,18 +401,18 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                                                                 // having the key and holding it without selecting
                                                                                                 // it. The open branch below needs exactly 1000
                                                                                                 // together with the selection.
-                                                                                                if (obj.name == "ObjCaveD6_MATERIAL6" && !(hit.distance >= 1f) && SaveLoad.item7 <= 1000 && SaveLoad.SELECTED_ITEM != SaveLoad.ITEM_NAME7) {
+                                                                                                if (obj.name == "ObjCaveD6_MATERIAL6" && !(hit.distance >= 1f) && SaveLoad.item7 <= SaveLoad.HAS_ITEM && SaveLoad.SELECTED_ITEM != SaveLoad.ITEM_NAME7) {
                                                                                                     Msg.setMsg(SaveLoad.KEY_NECESSARY);
                                                                                                 } else {
-                                                                                                    if (obj.name == "ObjCaveD6_MATERIAL6" && !(hit.distance >= 1f) && SaveLoad.item7 == 1000 && SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME7) {
-                                                                                                        SaveLoad.item7 = 9999;
+                                                                                                    if (obj.name == "ObjCaveD6_MATERIAL6" && !(hit.distance >= 1f) && SaveLoad.item7 == SaveLoad.HAS_ITEM && SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME7) {
+                                                                                                        SaveLoad.item7 = SaveLoad.USE_ITEM;
                                                                                                         SaveLoad.SELECTED_ITEM = "NO_SELECTED_ITEM";
                                                                                                         ((AboutItem)UnityEngine.GameObject.Find("GOAboutItem").GetComponent(typeof(AboutItem))).setNoItem();
                                                                                                         UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ObjCaveDoor"));
                                                                                                         Msg.setMsg("!!!");
                                                                                                         UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                     } else {
-                                                                                                        if (obj.name == "ZZZWater Ike Nighttime Simple Water" && !(hit.distance >= 1f) && SaveLoad.item11 < 1000) {
+                                                                                                        if (obj.name == "ZZZWater Ike Nighttime Simple Water" && !(hit.distance >= 1f) && SaveLoad.item11 < SaveLoad.HAS_ITEM) {
                                                                                                             Msg.setMsg(SaveLoad.THERE_SOMETHING);
                                                                                                         } else {
                                                                                                             // Opens the password screen for house 2. The cursor
@@ -427,7 +427,7 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                                                                                 // has been taken. Item 9 is not picked up in this
                                                                                                                 // class.
                                                                                                                 if (obj.name == "ObjBoxWood" && !(hit.distance >= 1f) && !SaveLoad.openPass3) {
-                                                                                                                    if (SaveLoad.item9 < 1000) {
+                                                                                                                    if (SaveLoad.item9 < SaveLoad.HAS_ITEM) {
                                                                                                                         Msg.setMsg(SaveLoad.PASS_NOT_KNOWN);
                                                                                                                     } else {
                                                                                                                         UnityEngine.Screen.lockCursor = false;
@@ -439,9 +439,9 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                                                                                     // light can be used from any range the ray reaches.
                                                                                                                     // The camera is switched through the First Person
                                                                                                                     // Controller object and not through this component.
-                                                                                                                    if (obj.name == "LightStairUp" && SaveLoad.item3 == 1000 && SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME3) {
+                                                                                                                    if (obj.name == "LightStairUp" && SaveLoad.item3 == SaveLoad.HAS_ITEM && SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME3) {
                                                                                                                         UnityEngine.Screen.lockCursor = false;
-                                                                                                                        SaveLoad.item3 = 9999;
+                                                                                                                        SaveLoad.item3 = SaveLoad.USE_ITEM;
                                                                                                                         SaveLoad.SELECTED_ITEM = "NO_SELECTED_ITEM";
                                                                                                                         ((AboutItem)UnityEngine.GameObject.Find("GOAboutItem").GetComponent(typeof(AboutItem))).setNoItem();
                                                                                                                         ((CameraChanger)UnityEngine.GameObject.Find("First Person Controller").GetComponent(typeof(CameraChanger))).changeCameraOther();
@@ -451,8 +451,8 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                                                                                         // Cutting the grass needs item 3 already used
                                                                                                                         // (9999), which is the stair view above, as well as
                                                                                                                         // the selected item.
-                                                                                                                        if (obj.name == "ObjKusa" && !(hit.distance >= 1f) && SaveLoad.item12 == 1000 && SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME12 && SaveLoad.item3 == 9999) {
-                                                                                                                            SaveLoad.item12 = 9999;
+                                                                                                                        if (obj.name == "ObjKusa" && !(hit.distance >= 1f) && SaveLoad.item12 == SaveLoad.HAS_ITEM && SaveLoad.SELECTED_ITEM == SaveLoad.ITEM_NAME12 && SaveLoad.item3 == SaveLoad.USE_ITEM) {
+                                                                                                                            SaveLoad.item12 = SaveLoad.USE_ITEM;
                                                                                                                             SaveLoad.SELECTED_ITEM = "NO_SELECTED_ITEM";
                                                                                                                             ((AboutItem)UnityEngine.GameObject.Find("GOAboutItem").GetComponent(typeof(AboutItem))).setNoItem();
                                                                                                                             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("ObjKusaTop"));
@@ -463,7 +463,7 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                                                                                             // set elsewhere, and only while the treasure is
                                                                                                                             // still hidden. Clicking the tree again then reaches
                                                                                                                             // the pickup branch above.
-                                                                                                                            if (obj.name == "ObjPalmTree" && !(hit.distance >= 1f) && SaveLoad.item13 < 1000 && SaveLoad.lookPalmCube && !UnityEngine.GameObject.Find("ItemTreasure").renderer.enabled) {
+                                                                                                                            if (obj.name == "ObjPalmTree" && !(hit.distance >= 1f) && SaveLoad.item13 < SaveLoad.HAS_ITEM && SaveLoad.lookPalmCube && !UnityEngine.GameObject.Find("ItemTreasure").renderer.enabled) {
                                                                                                                                 UnityEngine.GameObject.Find("ItemTreasure").renderer.enabled = true;
                                                                                                                                 Msg.setMsg("!!!");
                                                                                                                                 UnityEngine.GameObject.Find("getItem").audio.Play();
@@ -480,8 +480,8 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                                                                                                     this.StartCoroutine_Auto(this.animTimer());
                                                                                                                                     this.StartCoroutine_Auto(this.animTimer2());
                                                                                                                                 } else {
-                                                                                                                                    if (obj.name == "ItemCoin1" && !(hit.distance >= 1f) && SaveLoad.hasCoin1 < 1000) {
-                                                                                                                                        SaveLoad.hasCoin1 = 1000;
+                                                                                                                                    if (obj.name == "ItemCoin1" && !(hit.distance >= 1f) && SaveLoad.hasCoin1 < SaveLoad.HAS_ITEM) {
+                                                                                                                                        SaveLoad.hasCoin1 = SaveLoad.HAS_ITEM;
                                                                                                                                         // The coin is destroyed by looking up the hit
                                                                                                                                         // object's name. That name matches this branch, so
                                                                                                                                         // the clicked coin is the object removed.
@@ -489,56 +489,56 @@ public class GameMain : UnityEngine.MonoBehaviour
                                                                                                                                         Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                         UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                     } else {
-                                                                                                                                        if (obj.name == "ItemCoin2" && !(hit.distance >= 1f) && SaveLoad.hasCoin2 < 1000) {
-                                                                                                                                            SaveLoad.hasCoin2 = 1000;
+                                                                                                                                        if (obj.name == "ItemCoin2" && !(hit.distance >= 1f) && SaveLoad.hasCoin2 < SaveLoad.HAS_ITEM) {
+                                                                                                                                            SaveLoad.hasCoin2 = SaveLoad.HAS_ITEM;
                                                                                                                                             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                             Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                             UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                         } else {
-                                                                                                                                            if (obj.name == "ItemCoin3" && !(hit.distance >= 1f) && SaveLoad.hasCoin3 < 1000) {
-                                                                                                                                                SaveLoad.hasCoin3 = 1000;
+                                                                                                                                            if (obj.name == "ItemCoin3" && !(hit.distance >= 1f) && SaveLoad.hasCoin3 < SaveLoad.HAS_ITEM) {
+                                                                                                                                                SaveLoad.hasCoin3 = SaveLoad.HAS_ITEM;
                                                                                                                                                 UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                                 Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                                 UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                             } else {
-                                                                                                                                                if (obj.name == "ItemCoin4" && !(hit.distance >= 1f) && SaveLoad.hasCoin4 < 1000) {
-                                                                                                                                                    SaveLoad.hasCoin4 = 1000;
+                                                                                                                                                if (obj.name == "ItemCoin4" && !(hit.distance >= 1f) && SaveLoad.hasCoin4 < SaveLoad.HAS_ITEM) {
+                                                                                                                                                    SaveLoad.hasCoin4 = SaveLoad.HAS_ITEM;
                                                                                                                                                     UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                                     Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                                     UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                                 } else {
-                                                                                                                                                    if (obj.name == "ItemCoin5" && !(hit.distance >= 1f) && SaveLoad.hasCoin5 < 1000) {
-                                                                                                                                                        SaveLoad.hasCoin5 = 1000;
+                                                                                                                                                    if (obj.name == "ItemCoin5" && !(hit.distance >= 1f) && SaveLoad.hasCoin5 < SaveLoad.HAS_ITEM) {
+                                                                                                                                                        SaveLoad.hasCoin5 = SaveLoad.HAS_ITEM;
                                                                                                                                                         UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                                         Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                                         UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                                     } else {
-                                                                                                                                                        if (obj.name == "ItemCoin6" && !(hit.distance >= 1f) && SaveLoad.hasCoin6 < 1000) {
-                                                                                                                                                            SaveLoad.hasCoin6 = 1000;
+                                                                                                                                                        if (obj.name == "ItemCoin6" && !(hit.distance >= 1f) && SaveLoad.hasCoin6 < SaveLoad.HAS_ITEM) {
+                                                                                                                                                            SaveLoad.hasCoin6 = SaveLoad.HAS_ITEM;
                                                                                                                                                             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                                             Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                                             UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                                         } else {
-                                                                                                                                                            if (obj.name == "ItemCoin7" && !(hit.distance >= 1f) && SaveLoad.hasCoin7 < 1000) {
-                                                                                                                                                                SaveLoad.hasCoin7 = 1000;
+                                                                                                                                                            if (obj.name == "ItemCoin7" && !(hit.distance >= 1f) && SaveLoad.hasCoin7 < SaveLoad.HAS_ITEM) {
+                                                                                                                                                                SaveLoad.hasCoin7 = SaveLoad.HAS_ITEM;
                                                                                                                                                                 UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                                                 Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                                                 UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                                             } else {
-                                                                                                                                                                if (obj.name == "ItemCoin8" && !(hit.distance >= 1f) && SaveLoad.hasCoin8 < 1000) {
-                                                                                                                                                                    SaveLoad.hasCoin8 = 1000;
+                                                                                                                                                                if (obj.name == "ItemCoin8" && !(hit.distance >= 1f) && SaveLoad.hasCoin8 < SaveLoad.HAS_ITEM) {
+                                                                                                                                                                    SaveLoad.hasCoin8 = SaveLoad.HAS_ITEM;
                                                                                                                                                                     UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                                                     Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                                                     UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                                                 } else {
-                                                                                                                                                                    if (obj.name == "ItemCoin9" && !(hit.distance >= 1f) && SaveLoad.hasCoin9 < 1000) {
-                                                                                                                                                                        SaveLoad.hasCoin9 = 1000;
+                                                                                                                                                                    if (obj.name == "ItemCoin9" && !(hit.distance >= 1f) && SaveLoad.hasCoin9 < SaveLoad.HAS_ITEM) {
+                                                                                                                                                                        SaveLoad.hasCoin9 = SaveLoad.HAS_ITEM;
                                                                                                                                                                         UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                                                         Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                                                         UnityEngine.GameObject.Find("getItem").audio.Play();
                                                                                                                                                                     } else {
-                                                                                                                                                                        if (obj.name == "ItemCoin10" && !(hit.distance >= 1f) && SaveLoad.hasCoin10 < 1000) {
-                                                                                                                                                                            SaveLoad.hasCoin10 = 1000;
+                                                                                                                                                                        if (obj.name == "ItemCoin10" && !(hit.distance >= 1f) && SaveLoad.hasCoin10 < SaveLoad.HAS_ITEM) {
+                                                                                                                                                                            SaveLoad.hasCoin10 = SaveLoad.HAS_ITEM;
                                                                                                                                                                             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(obj.name));
                                                                                                                                                                             Msg.setMsg(SaveLoad.GET_COIN);
                                                                                                                                                                             UnityEngine.GameObject.Find("getItem").audio.Play();
@@ -607,7 +607,7 @@ public class GameMain : UnityEngine.MonoBehaviour
     {
         yield return new UnityEngine.WaitForSeconds(15f);
         UnityEngine.GameObject.Find("TxtEnding").renderer.enabled = true;
-        if (SaveLoad.item13 == 1000) {
+        if (SaveLoad.item13 == SaveLoad.HAS_ITEM) {
             ((UnityEngine.TextMesh)UnityEngine.GameObject.Find("TxtEnding").GetComponent(typeof(UnityEngine.TextMesh))).text = "Perfect End";
         }
         UnityEngine.GameObject.Find("TxtCoin").renderer.enabled = true;
@@ -615,34 +615,34 @@ public class GameMain : UnityEngine.MonoBehaviour
         // Counts coins with the same test of exactly 1000 that Update writes, from 0 to 10. For
         // example, coins 1, 4 and 7 taken gives "Coin: 3".
         int i = 0;
-        if (SaveLoad.hasCoin1 == 1000) {
+        if (SaveLoad.hasCoin1 == SaveLoad.HAS_ITEM) {
             i += 1;
         }
-        if (SaveLoad.hasCoin2 == 1000) {
+        if (SaveLoad.hasCoin2 == SaveLoad.HAS_ITEM) {
             i += 1;
         }
-        if (SaveLoad.hasCoin3 == 1000) {
+        if (SaveLoad.hasCoin3 == SaveLoad.HAS_ITEM) {
             i += 1;
         }
-        if (SaveLoad.hasCoin4 == 1000) {
+        if (SaveLoad.hasCoin4 == SaveLoad.HAS_ITEM) {
             i += 1;
         }
-        if (SaveLoad.hasCoin5 == 1000) {
+        if (SaveLoad.hasCoin5 == SaveLoad.HAS_ITEM) {
             i += 1;
         }
-        if (SaveLoad.hasCoin6 == 1000) {
+        if (SaveLoad.hasCoin6 == SaveLoad.HAS_ITEM) {
             i += 1;
         }
-        if (SaveLoad.hasCoin7 == 1000) {
+        if (SaveLoad.hasCoin7 == SaveLoad.HAS_ITEM) {
             i += 1;
         }
-        if (SaveLoad.hasCoin8 == 1000) {
+        if (SaveLoad.hasCoin8 == SaveLoad.HAS_ITEM) {
             i += 1;
         }
-        if (SaveLoad.hasCoin9 == 1000) {
+        if (SaveLoad.hasCoin9 == SaveLoad.HAS_ITEM) {
             i += 1;
         }
-        if (SaveLoad.hasCoin10 == 1000) {
+        if (SaveLoad.hasCoin10 == SaveLoad.HAS_ITEM) {
             i += 1;
         }
         ((UnityEngine.TextMesh)UnityEngine.GameObject.Find("TxtCoin").GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Coin: ", i);

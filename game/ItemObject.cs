@@ -65,7 +65,7 @@ public class ItemObject : MonoBehaviour
         {
             // Item5 equal to 9999 lets the player into the dark cave with the point light on. Any
             // other value pushes the player back to a fixed spot with a message.
-            if (SaveLoad.item5 == 9999)
+            if (SaveLoad.item5 == SaveLoad.USE_ITEM)
             {
                 GameObject.Find("flashlight").light.enabled = false;
                 GameObject.Find("ZZZPoint light").light.enabled = true;
@@ -166,7 +166,7 @@ public class ItemObject : MonoBehaviour
             GameObject.Find("LightBattery").light.enabled = true;
         }
         else
-        if (isStairUp && hit.collider.name == "First Person Controller" && SaveLoad.item3 != 9999)
+        if (isStairUp && hit.collider.name == "First Person Controller" && SaveLoad.item3 != SaveLoad.USE_ITEM)
         {
             GameObject.Find("LightStairUp").light.enabled = true;
             GameObject.Find("LightStairUp").collider.enabled = true;
@@ -174,7 +174,7 @@ public class ItemObject : MonoBehaviour
             GameObject.Find("getItem").audio.Play();
         }
         else
-        if (isKusa && hit.collider.name == "First Person Controller" && SaveLoad.item3 != 9999)
+        if (isKusa && hit.collider.name == "First Person Controller" && SaveLoad.item3 != SaveLoad.USE_ITEM)
             Msg.setMsg(SaveLoad.IKIDOMARI);
         else
         if (isBoxPasss && hit.collider.name == "First Person Controller")
@@ -266,7 +266,7 @@ public class ItemObject : MonoBehaviour
             GameObject.Find("LightBattery").light.enabled = false;
         }
         else
-        if (isStairUp && hit.collider.name == "First Person Controller" && SaveLoad.item3 != 9999)
+        if (isStairUp && hit.collider.name == "First Person Controller" && SaveLoad.item3 != SaveLoad.USE_ITEM)
         {
             GameObject.Find("LightStairUp").light.enabled = false;
             GameObject.Find("LightStairUp").collider.enabled = false;

@@ -34,8 +34,8 @@ public class Password : MonoBehaviour {
 					
 					SaveLoad.openPass1 = true;//イベント終わり
 					
-					SaveLoad.item4 = 9999;//指輪あげます
-					SaveLoad.item9 = 1000;//電池あげます
+					SaveLoad.item4 = SaveLoad.USE_ITEM;//指輪あげます
+					SaveLoad.item9 = SaveLoad.HAS_ITEM;//電池あげます
 					
 					((AboutItem)GameObject.Find ("GOAboutItem").GetComponent(typeof(AboutItem))).setNoItem ();
 					((AboutItem)GameObject.Find ("GOAboutItem").GetComponent(typeof(AboutItem))).setSelectedItemPosition(SaveLoad.ITEM_NAME9, 8);
@@ -147,7 +147,7 @@ public class Password : MonoBehaviour {
 					
 					SaveLoad.openPass3 = true;//開く
 					
-					SaveLoad.item9 = 9999;//電池あげます
+					SaveLoad.item9 = SaveLoad.USE_ITEM;//電池あげます
 					
 					// Clears the selected item before setNoItem so the item panel shows no
 					// selection.
