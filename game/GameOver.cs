@@ -2,17 +2,6 @@ using UnityEngine;
 
 using System;
 
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
-
-using Object = UnityEngine.Object;
-using rotation = System.Single;
-using Random = UnityEngine.Random;
-using RaycastHit = UnityEngine.RaycastHit;
-using WaitForSeconds = UnityEngine.WaitForSeconds;
-using Time = UnityEngine.Time;
-using Int32 = System.Int32;
-
 [Serializable]
 public class GameOver : MonoBehaviour
 {

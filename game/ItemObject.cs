@@ -2,17 +2,6 @@ using UnityEngine;
 
 using System;
 
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
-
-using Object = UnityEngine.Object;
-using rotation = System.Single;
-using Random = UnityEngine.Random;
-using RaycastHit = UnityEngine.RaycastHit;
-using WaitForSeconds = UnityEngine.WaitForSeconds;
-using Time = UnityEngine.Time;
-using Int32 = System.Int32;
-
 /// <summary>
 /// Trigger behaviour for one map spot. Each flag picks one reaction. Because the checks form an
 /// else-if chain, only the first true flag is acted on, so each spot should set just one.

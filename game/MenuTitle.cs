@@ -4,17 +4,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
-
-using Object = UnityEngine.Object;
-using rotation = System.Single;
-using Random = UnityEngine.Random;
-using RaycastHit = UnityEngine.RaycastHit;
-using WaitForSeconds = UnityEngine.WaitForSeconds;
-using Time = UnityEngine.Time;
-using Int32 = System.Int32;
-
 [Serializable]
 public class MenuTitle : MonoBehaviour
 {
