@@ -645,7 +645,7 @@ public class GameMain : UnityEngine.MonoBehaviour
         if (SaveLoad.hasCoin10 == SaveLoad.HAS_ITEM) {
             i += 1;
         }
-        ((UnityEngine.TextMesh)UnityEngine.GameObject.Find("TxtCoin").GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Coin: ", i);
+        ((UnityEngine.TextMesh)UnityEngine.GameObject.Find("TxtCoin").GetComponent(typeof(UnityEngine.TextMesh))).text = "Coin: " + i;
         UnityEngine.GameObject.Find("ZZZending").audio.Play();
     }
     
