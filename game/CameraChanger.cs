@@ -63,9 +63,9 @@ public partial class CameraChanger : MonoBehaviour
 
     public static void setCameraEnabled(bool enable)
     {
-        // This comparison of two equal literals always holds, so only "Main Camera" is ever
-        // toggled and the else branch never runs.
-        if ("First Person Controller" == "First Person Controller")
+        // PERSON_CONTROLLER is "First Person Controller", so only "Main Camera" is ever toggled
+        // and the else branch never runs.
+        if (SaveLoad.PERSON_CONTROLLER == "First Person Controller")
         {
             GameObject.Find("Main Camera").camera.enabled = enable;
         }
@@ -82,7 +82,7 @@ public partial class CameraChanger : MonoBehaviour
     public static bool getCameraEnabled()
     {
         bool result = false;
-        if ("First Person Controller" == "First Person Controller")
+        if (SaveLoad.PERSON_CONTROLLER == "First Person Controller")
         {
             result = GameObject.Find("Main Camera").camera.enabled;
         }

@@ -65,7 +65,7 @@ public class GameMainAboutItemBtn : MonoBehaviour
     {
         // True only when the mouse is at x 540 or more and y 60 or less, in the bottom-right area
         // where the item button sits.
-        return ((((Input.mousePosition.x < 540 || Input.mousePosition.y > 60)) ? 0 : 1)) != 0;
+        return !(Input.mousePosition.x < 540 || Input.mousePosition.y > 60);
     }
 
     public virtual void Main()
